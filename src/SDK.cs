@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class SDK : MonoBehaviour {
+
+	void Start () {
+		DontDestroyOnLoad (gameObject);
+	}
+
+}
