@@ -40,7 +40,7 @@ public class BackNames : MonoBehaviour {
         panel.transform.localPosition = new Vector3(0, -6000, 0);
         NetWorkState state = net_wangluo.GetState();
         // Without a network the offline notice is shown in place of the reward panel.
-        if (state == NetWorkState.NoNet)
+        if (state == NetWorkState.UnReachable)
         {
             meiwang.transform.localPosition = new Vector3(0, 0, 0);
         }

@@ -125,7 +125,7 @@ public class InitUI : MonoBehaviour {
 				if (player.LQ_day != 7)
 				{
 					NetWorkState state = net_wangluo.GetState();	//NetState对象获得当前状态
-					if (state == NetWorkState.notwork)			//没网
+					if (state == NetWorkState.UnReachable)			//没网
 					{
 						meiwang.transform.localPosition = new Vector3(0,0,0);
 					}
@@ -142,7 +142,7 @@ public class InitUI : MonoBehaviour {
 					if (player.LQ_day != 7)
 					{
 						NetWorkState state = net_wangluo.GetState();	//NetState对象获得当前状态
-						if (state == NetWorkState.notwork)			//没网
+						if (state == NetWorkState.UnReachable)			//没网
 						{
 							meiwang.transform.localPosition = new Vector3(0,0,0);
 						}

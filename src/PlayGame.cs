@@ -21,7 +21,7 @@ public class PlayGame : MonoBehaviour {
 		// Level "1001" has no lock flag and always loads.
 		if(player._GuankaID=="1001")
 		{
-			Player.GetInstance().initS= true;
+			Player.GetInstance().Code= true;
 				Application.LoadLevel("LoadingScene");
 		}
 		else if(player._GuankaID=="1002")
@@ -34,7 +34,7 @@ public class PlayGame : MonoBehaviour {
 			}
 			else
 			{
-				Player.GetInstance().initS= true;
+				Player.GetInstance().Code= true;
 				Application.LoadLevel("LoadingScene");
 			}
 		}
@@ -46,7 +46,7 @@ public class PlayGame : MonoBehaviour {
 			}
 			else
 			{
-				Player.GetInstance().initS= true;
+				Player.GetInstance().Code= true;
 				Application.LoadLevel("LoadingScene");
 			}
 		}
@@ -58,7 +58,7 @@ public class PlayGame : MonoBehaviour {
 			}
 			else
 			{
-				Player.GetInstance().initS= true;				
+				Player.GetInstance().Code= true;				
 				Application.LoadLevel("LoadingScene");
 			}
 		}
@@ -70,7 +70,7 @@ public class PlayGame : MonoBehaviour {
 			}
 			else
 			{
-				Player.GetInstance().initS= true;				
+				Player.GetInstance().Code= true;				
 				Application.LoadLevel("LoadingScene");
 			}
 		}
@@ -82,7 +82,7 @@ public class PlayGame : MonoBehaviour {
 			}
 			else
 			{
-				Player.GetInstance().initS= true;
+				Player.GetInstance().Code= true;
 				Application.LoadLevel("LoadingScene");
 			}
 		}
@@ -94,7 +94,7 @@ public class PlayGame : MonoBehaviour {
 			}
 			else
 			{
-				Player.GetInstance().initS= true;	
+				Player.GetInstance().Code= true;	
 				Application.LoadLevel("LoadingScene");
 			}
 		}
@@ -106,7 +106,7 @@ public class PlayGame : MonoBehaviour {
 			}
 			else
 			{
-				Player.GetInstance().initS= true;	
+				Player.GetInstance().Code= true;	
 				Application.LoadLevel("LoadingScene");
 			}
 		}

@@ -71,7 +71,11 @@ namespace UnityEngine
 		/// <summary>Everything back to a fresh start: no objects, time 0, no orders, errors or registered assets.</summary>
 		public static void Reset()
 		{
-			foreach (GameObject go in objects.ToList()) go.destroyed = true;
+			foreach (GameObject go in objects)
+			{
+				go.destroyed = true;
+				foreach (Component c in go.components) c.destroyed = true;
+			}
 			objects.Clear(); invokes.Clear(); routines.Clear(); loads.Clear(); orders.Clear(); Errors.Clear();
 			Resources.assets.Clear();
 			Time.now = 0; Time.deltaTime = 0; Time.timeScale = 1; Time.frameCount = 0;
@@ -99,6 +103,8 @@ namespace UnityEngine
 		internal static void Wake(GameObject go)
 		{
 			if (!go.activeInHierarchy) return;
+			// Scripts start in the order their objects became active.
+			if (objects.Remove(go)) objects.Add(go);
 			foreach (Component c in go.components.ToList())
 			{
 				if (c is MonoBehaviour m && m.awoken && m.enabled) Send(m, "OnEnable");

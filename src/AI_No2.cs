@@ -1,0 +1,5 @@
+using UnityEngine;
+
+//电脑车放氮气
+public class AI_No2 : MonoBehaviour {
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+//电脑驾驶
+public class CarAI : MonoBehaviour {
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+//车的特效
+public class CarEffects : MonoBehaviour {
+}

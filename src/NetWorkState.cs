@@ -1,0 +1,6 @@
+// The network states NetState.GetState reports.
+public enum NetWorkState {
+	Wifi,
+	DataNetwork,
+	UnReachable
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+//挑战对手放导弹
+public class PlayerAI_Missile : MonoBehaviour {
+}

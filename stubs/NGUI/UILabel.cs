@@ -1,0 +1,6 @@
+// Replacement for NGUI: UILabel (its text only).
+using UnityEngine;
+
+public class UILabel : MonoBehaviour {
+	public string text = "";
+}
