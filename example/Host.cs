@@ -46,6 +46,7 @@ public class Host {
 
 	/// <summary>The scene's object of this script: laid out, wired and woken (Awake, then Start) the first time.</summary>
 	public MonoBehaviour Lay(Type type) {
+		if (type == typeof(RaceCount) || typeof(Rules).IsAssignableFrom(type)) Lay(typeof(TrackManager));
 		MonoBehaviour found = Object.FindObjectOfType(type) as MonoBehaviour;
 		if (found) return found;
 		if (type == typeof(TrackManager)) {
