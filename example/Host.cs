@@ -73,7 +73,9 @@ public class Host {
 			go.AddComponent<RaceCount>();
 			go.AddComponent(game.GetType(rule));
 			track._startPos = Child(go, "StartPoint", Vector3.zero).transform;
-			for (int i = 0; i < 3; i++) {
+			// Three rivals' places for a level race; one for each rival of a challenge race.
+			int places = Math.Max(3, Player.GetInstance().PlayerChallenge_CarArray.Count);
+			for (int i = 0; i < places; i++) {
 				CarAIAgent agent = Child(go, "Agent" + (i + 1), new Vector3(4f * (i + 1), 0f, 0f)).AddComponent<CarAIAgent>();
 				agent._carID = 1001 + i;
 				agent._maxSpeed = 30f + 5f * i;
