@@ -2,16 +2,15 @@
 using UnityEngine;
 
 public class UIScrollView : MonoBehaviour {
-	public enum Movement { Horizontal, Vertical, Unrestricted, Custom }
+	public enum Movement { Horizontal, Vertical, Unrestricted }
 
 	public Movement movement = Movement.Horizontal;
-	public Vector2 customMovement = new Vector2(1f, 0f);
 
 	public bool canMoveHorizontally {
-		get { return movement == Movement.Horizontal || movement == Movement.Unrestricted || (movement == Movement.Custom && customMovement.x != 0f); }
+		get { return movement != Movement.Vertical; }
 	}
 
 	public bool canMoveVertically {
-		get { return movement == Movement.Vertical || movement == Movement.Unrestricted || (movement == Movement.Custom && customMovement.y != 0f); }
+		get { return movement != Movement.Horizontal; }
 	}
 }

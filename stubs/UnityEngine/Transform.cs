@@ -58,15 +58,5 @@ namespace UnityEngine
 				if (c.name == n) return c;
 			return null;
 		}
-		public Transform Find(string path)
-		{
-			Transform t = this;
-			foreach (string part in path.Split('/'))
-			{
-				t = t.FindChild(part);
-				if (!t) return null;
-			}
-			return t;
-		}
 	}
 }

@@ -28,7 +28,6 @@ namespace UnityEngine
 		internal AsyncOperation(Action onDone) { this.onDone = onDone; }
 
 		public bool isDone { get; private set; }
-		public float progress { get { return isDone ? 1f : 0.9f; } }
 		public bool allowSceneActivation { get; set; } = true;
 
 		internal void Finish()
