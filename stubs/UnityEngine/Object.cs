@@ -22,14 +22,8 @@ namespace UnityEngine
 
 		internal Object ShallowCopy() { return (Object)MemberwiseClone(); }
 
-		public static Object Instantiate(Object original)
-		{
-			if (original is GameObject go) return Engine.CloneTree(go);
-			if (original is Component c) return ((GameObject)Instantiate(c.gameObject)).GetComponent(c.GetType());
-			Object copy = original.ShallowCopy();
-			copy.destroyed = false;
-			return copy;
-		}
+		/// <summary>A copy of a GameObject hierarchy (the scripts instantiate prefabs only).</summary>
+		public static Object Instantiate(Object original) { return Engine.CloneTree((GameObject)original); }
 		public static void Destroy(Object obj) { Engine.Destroy(obj); }
 		public static void DontDestroyOnLoad(Object target)
 		{
