@@ -68,7 +68,11 @@ public class Host {
 	void Neighbours(MonoBehaviour script) {
 		GameObject go = script.gameObject;
 		if (script is StartGame) go.AddComponent<GameDataManager>();
-		if (script is ControlParticle) go.AddComponent<Renderer>().sharedMaterial = new Material();
+		if (script is ControlParticle) {
+			Renderer renderer = go.AddComponent<Renderer>();
+			renderer.sharedMaterial = new Material();
+			wired.Add(new KeyValuePair<string, Object>("ControlParticle (renderer)", renderer));
+		}
 		if (script is TrackManager track) {
 			go.AddComponent<RaceCount>();
 			go.AddComponent(game.GetType(rule));
@@ -117,6 +121,9 @@ public class Host {
 				value = c;
 				if (c is MonoBehaviour m && kind.Assembly == game) Wire(m, label);
 				Stage(c);
+				// The scene wires a settings control's change to its script's callback.
+				if (c is UISlider slider) slider.onChange = () => Engine.Send(script, "OnSliderCallback");
+				if (c is UIToggle toggle) toggle.onChange = () => Engine.Send(script, "OnToggleCallback");
 			}
 			field.SetValue(script, value);
 			wired.Add(new KeyValuePair<string, Object>(label, value));
@@ -186,7 +193,7 @@ public class Host {
 
 	static float Number(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }
 
-	/// <summary>Each wired field's visible state, the loaded level, the orders and the saved state.</summary>
+	/// <summary>Each wired field's visible state, the loaded level, the orders, the kept objects, the music and the saved state.</summary>
 	public string Report() {
 		StringBuilder sb = new StringBuilder();
 		foreach (KeyValuePair<string, Object> pair in wired) {
@@ -195,6 +202,10 @@ public class Host {
 		}
 		sb.AppendLine("level: " + Application.loadedLevelName);
 		sb.AppendLine("orders: " + string.Join(" | ", Engine.Orders));
+		sb.AppendLine("kept: " + string.Join(", ", Engine.Kept));
+		Player player = Player.GetInstance();
+		sb.AppendLine("music: " + (player._Music.isPlaying ? "playing" : "stopped") + ", volume " + player._Music.volume.ToString(CultureInfo.InvariantCulture)
+			+ ", listener " + (player._Listener.enabled ? "on" : "off"));
 		sb.AppendLine("save: " + Saved());
 		return sb.ToString();
 	}
@@ -207,6 +218,7 @@ public class Host {
 			UIInput input => "input \"" + input.value + "\" ",
 			UISlider slider => "slider " + slider.value.ToString(CultureInfo.InvariantCulture) + " ",
 			UIToggle toggle => "toggle " + toggle.value + " ",
+			Renderer renderer => "render queue " + renderer.sharedMaterial.renderQueue + " ",
 			_ => "",
 		};
 		return shown + "pos " + t.localPosition + " scale " + t.localScale;

@@ -16,6 +16,12 @@ static class Program {
 			Console.WriteLine("usage: [--width N] [--rule Rule_X] STEP...  (Type, Type.Method, Type.Method:ARG, Type.field=VALUE, wait:SECONDS, scene)");
 			return 2;
 		}
+		// A payment message ("true" to an SDK_* script) comes only from the billing service, never from this command line.
+		foreach (string step in steps)
+			if (step.StartsWith("SDK_") && step.EndsWith(":true")) {
+				Console.WriteLine("refused " + step + ": payment messages come only from the billing service");
+				return 2;
+			}
 		Host host = new Host(width, rule);
 		foreach (string step in steps) host.Step(step);
 		Console.Write(host.Report());

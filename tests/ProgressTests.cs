@@ -203,15 +203,14 @@ public class ProgressTests : SceneTest {
 		Run("Setup.OnGoSetUp", "wait:1.1", "Setup.OkGameSettings", "wait:1.1");
 		Assert.Equal(2000f, Pos(setup.pos).y);
 
-		Run("MusicSize.sir=0.6", "MusicSize.OnSliderCallback");
+		// The controls notify their callbacks; the toggle's first notice, from MusicSize's own Start, is skipped.
+		Run("MusicSize.sir=0.6");
 		Assert.Equal(0.3f, player._Music.volume, 4);
-		Run("MusicSize.tog=false", "MusicSize.OnToggleCallback");
-		Assert.True(player._Music.isPlaying);
-		Run("MusicSize.OnToggleCallback");
+		Run("MusicSize.tog=false");
 		Assert.False(player._Music.isPlaying);
 		Assert.False(player._Listener.enabled);
 		Assert.False(player.StopMusic);
-		Run("MusicSize.tog=true", "MusicSize.OnToggleCallback");
+		Run("MusicSize.tog=true");
 		Assert.True(player._Music.isPlaying && player._Listener.enabled && player.StopMusic);
 	}
 

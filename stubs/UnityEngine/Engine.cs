@@ -24,6 +24,8 @@ namespace UnityEngine
 		public static IReadOnlyList<string> Orders { get { return orders; } }
 		/// <summary>Errors logged and exceptions caught in the scripts' callbacks, as Unity logs them.</summary>
 		public static List<string> Errors { get; } = new List<string>();
+		/// <summary>The names of the live objects kept across scenes with DontDestroyOnLoad.</summary>
+		public static IEnumerable<string> Kept { get { return Scene().Where(o => o.kept).Select(o => o.name); } }
 
 		internal static List<GameObject> Scene() { return objects.Where(o => !o.destroyed && !o.asset).ToList(); }
 
