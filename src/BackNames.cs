@@ -16,19 +16,18 @@ public class BackNames : MonoBehaviour {
   
 
     /// <summary>
-    /// Rejects a name when any banned word in the word list contains the input text. Saves the name
+    /// Rejects a name when it contains any banned word in the word list. Saves the name
     /// and opens the reward or offline panel when the name is accepted.
     /// </summary>
     public void OnBack()
     {
         string str = input.value;
         int size = txt.GetSize();
-        // Rows 1 to 2403 of column 1 are read, and the size value above is not used. An empty
-        // input is contained in every string, so it is always rejected.
-        for (int i = 1; i < 2404; i++)
+        // Column 1 of every row after the header is read. An empty input is always rejected.
+        for (int i = 1; i < size; i++)
         {
             string s = txt.GetDataByRowAndCol(i, 1);
-            bool wanning = s.Contains(str);
+            bool wanning = str == "" || str.Contains(s);
             if (wanning == true)
             {
                 feifa.transform.localScale = new Vector3(1, 1, 1);

@@ -120,7 +120,7 @@ public class InitUI : MonoBehaviour {
 		else
 		{
 			name.transform.localPosition = new Vector3(0,-6000,0);
-			if (player.yue < player.Getyue)
+			if (player.Getyue != 0 && player.yue != player.Getyue)	//另一个月（含跨年），0为还没取到时间
 			{
 				if (player.LQ_day != 7)
 				{

@@ -34,9 +34,15 @@ public class NetTime : MonoBehaviour
     {
         string[] values = www_.text.Split(';');
         // The response is read as semicolon-separated key=value pairs. The third pair gives the
-        // month and the fourth gives the day.
-        _month = int.Parse(values[2].Split('=')[1]);
-        _day = int.Parse(values[3].Split('=')[1]);
+        // month and the fourth gives the day. A failed request or a shorter or unreadable answer
+        // leaves both at zero.
+        int month, day;
+        if (values.Length > 3 && int.TryParse(values[2].Substring(values[2].IndexOf('=') + 1), out month)
+            && int.TryParse(values[3].Substring(values[3].IndexOf('=') + 1), out day))
+        {
+            _month = month;
+            _day = day;
+        }
     }
 
 

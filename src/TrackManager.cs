@@ -175,9 +175,9 @@ public class TrackManager : MonoBehaviour {
         {
             Transform item = (_allCars[i] as Transform);
             float angle = HelperTools.GetAngle(reference_.forward, item.position - reference_.position);
-            // Cars behind or beside the reference are skipped; the reference car itself is also in
-            // _allCars.
-            if (Mathf.Abs(angle) > 80f)
+            // Cars behind or beside the reference are skipped, and so is the reference car itself,
+            // which is also in _allCars.
+            if (item == reference_ || Mathf.Abs(angle) > 80f)
             {
                 continue;
             }

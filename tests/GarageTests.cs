@@ -46,6 +46,13 @@ public class GarageTests : SceneTest {
 		Assert.Equal(Vector3.zero, ui.jiangli.transform.localPosition);
 		Assert.Equal(Vector3.zero, ui.jishulibao.transform.localPosition);
 		Assert.Equal(0, player.shibai);
+		// Signed in on 20 December, opened on 3 January: a new day.
+		player.Getyue = 12;
+		player.GetTian = 20;
+		Run("SDK_Guanka.OnReset:true", "scene");
+		player.Getyue = 1;
+		player.GetTian = 3;
+		Assert.Equal(Vector3.zero, host.Lay<InitUI>().jiangli.transform.localPosition);
 	}
 
 	[Fact]

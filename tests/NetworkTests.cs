@@ -16,17 +16,17 @@ public class NetworkTests : SceneTest {
 	[Fact]
 	public void BannedAndEmptyNamesRejectedCleanNameSaved() {
 		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-		foreach (string bad in new[] { "adm", "admin", "" }) {
+		foreach (string bad in new[] { "admin", "BigGM", "" }) {
 			Assert.Equal(Vector3.one, Name(bad).feifa.transform.localScale);
 			Assert.False(Saved);
 			Assert.Null(player.player_name);
 		}
 		Run("Shuru.input= Ann ", "Shuru.OnName");
-		BackNames b = Name("Ann");
+		BackNames b = Name("adm");	// inside a banned word, but holding none
 		Assert.Equal(Vector3.zero, b.feifa.transform.localScale);
 		Assert.True(Saved);
-		Assert.Equal("Ann", player.player_name);
-		Assert.Equal("Ann", b.playername.text);
+		Assert.Equal("adm", player.player_name);
+		Assert.Equal("adm", b.playername.text);
 		Assert.Equal(new Vector3(0, -6000, 0), b.panel.transform.localPosition);
 		Assert.Equal(Vector3.zero, b.jiangli.transform.localPosition);
 		Assert.Equal(new Vector3(0, 10000, 0), b.meiwang.transform.localPosition);
@@ -59,13 +59,24 @@ public class NetworkTests : SceneTest {
 	[Fact]
 	public void TestAudioSetsTodayOfUtcPlus8FromDateServer() {
 		var before = System.Net.Http.HttpClient.DefaultProxy;
+		NetTime time;
 		try {
 			int port = DateServer.Start(0);
 			System.Net.Http.HttpClient.DefaultProxy = new System.Net.WebProxy("http://127.0.0.1:" + port);
 			Run("TestAudio", "wait:2");
+			// A failed request ends quietly and leaves no date.
+			var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			closed.Start();
+			System.Net.Http.HttpClient.DefaultProxy = new System.Net.WebProxy("http://" + closed.LocalEndpoint);
+			closed.Stop();
+			time = UnityEngine.Object.FindObjectOfType<TestAudio>().net_time;
+			time.GetBeiJingTime();
+			Run("wait:2");
 		} finally {
 			System.Net.Http.HttpClient.DefaultProxy = before;
 		}
+		Assert.Empty(Engine.Errors);
+		Assert.Equal((0, 0), (time.GetMonth(), time.GetDay()));
 		DateTime today = DateTime.UtcNow.AddHours(8);
 		Assert.Equal(today.Month, player.Getyue);
 		Assert.Equal(today.Day, player.GetTian);

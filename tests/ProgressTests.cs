@@ -151,6 +151,13 @@ public class ProgressTests : SceneTest {
 		InitGuanKa wide = Object.FindObjectOfType<InitGuanKa>();
 		Assert.Equal(new Vector3(0f, -100f, 0f), Pos(wide.Button_kaishi));
 		Assert.Equal(new Vector3(100f, 0f, 0f), Pos(wide._huadongtiao));
+		// Under a moved UI root the local place is shifted, not the world one.
+		Transform root = new GameObject("UI Root").transform;
+		root.position = new Vector3(0f, 50f, 0f);
+		wide.Button_kaishi.transform.parent = root;
+		wide.Button_kaishi.transform.localPosition = Vector3.zero;
+		Engine.Send(wide, "Start");
+		Assert.Equal(new Vector3(0f, -100f, 0f), Pos(wide.Button_kaishi));
 	}
 
 	[Theory]

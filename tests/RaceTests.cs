@@ -81,6 +81,7 @@ public class RaceTests : SceneTest {
 		ahead.position = new Vector3(0f, 0f, 30f);
 		beside.position = new Vector3(5f, 0f, 10.5f);	// 84 degrees off, closer than the one ahead
 		Assert.Same(ahead, track.getNestCar(reference));
+		Assert.Same(ahead, track.getNestCar(beside));	// a car of the race is not its own nearest
 		ahead.position = new Vector3(0f, 0f, 310f);
 		Assert.Null(track.getNestCar(reference));
 		reference.rotation = Quaternion.Euler(0f, 180f, 0f);
