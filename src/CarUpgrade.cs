@@ -593,17 +593,17 @@ public class CarUpgrade : MonoBehaviour {
 		
 		
 		
-		float to, from;
+		float nowValue, newValue;
 		//1分钟后的加速时间
-		to = 100 / (_temp._jiasu / 0.12f * 25);
+		nowValue = 100 / (_temp._jiasu / 0.12f * 25);
 		// Rounding to two decimals goes through a string; float.Parse uses the current culture,
 		// the same one ToString used.
-		float to1 = float.Parse (to.ToString("#0.00"));
-		Label_Now_1.text = to1.ToString () ;
+		float jiasuNow = float.Parse (nowValue.ToString("#0.00"));
+		Label_Now_1.text = jiasuNow.ToString () ;
 		//1分钟后的加速时间（升级后）
-		from = 100 / ((_temp._jiasu + 0.002f) / 0.12f * 25); //1分钟后的加速时间
-		float from1 = float.Parse (from.ToString("#0.00"));
-		Label_New_1.text = from1.ToString ();
+		newValue = 100 / ((_temp._jiasu + 0.002f) / 0.12f * 25); //1分钟后的加速时间
+		float jiasuNew = float.Parse (newValue.ToString("#0.00"));
+		Label_New_1.text = jiasuNew.ToString ();
 		
 		//最大加速值
 		Label_Now_2.text = (_temp._Maxjiasu ).ToString();
@@ -612,47 +612,47 @@ public class CarUpgrade : MonoBehaviour {
 		
 		//蛋黄酱蓄能时间
 		
-		to = _temp._DanqiTime;
-		float to2 = float.Parse (to.ToString("#0.0"));
-		Label_Now_3.text = to2.ToString ();//当前值
+		nowValue = _temp._DanqiTime;
+		float danqiNow = float.Parse (nowValue.ToString("#0.0"));
+		Label_Now_3.text = danqiNow.ToString ();//当前值
 		
 		// The preview assumes the next level adds 0.1 s of charge time, rounded to one decimal.
-		from = _temp._DanqiTime + 0.1f;
-		float from2 = float.Parse (from.ToString("#0.0"));
-		Label_New_3.text = from2.ToString ();//升级后值
+		newValue = _temp._DanqiTime + 0.1f;
+		float danqiNew = float.Parse (newValue.ToString("#0.0"));
+		Label_New_3.text = danqiNew.ToString ();//升级后值
 		
 		
 		//蛋黄酱导弹导弹发射时间减少百分比
-		int _2 = 0;
+		int daodanNow = 0;
 		
 		// Missile label shows the percentage of reduction, 100 − time × 100, truncated; e.g. 0.37
 		// gives 63. A time of 0 or below shows 100.
 		if (_temp._DaodanTime <= 0)
 		{
-			_2 = 100;
+			daodanNow = 100;
 		}
 		else
 		{
-			_2 = (int)(_temp._DaodanTime * 100);
-			_2 = 100 - _2;
+			daodanNow = (int)(_temp._DaodanTime * 100);
+			daodanNow = 100 - daodanNow;
 		}
 		
 		
-		Label_Now_4.text = _2.ToString();//当前值
+		Label_Now_4.text = daodanNow.ToString();//当前值
 		
-		int _1 = 0;
+		int daodanNew = 0;
 		// The preview assumes the next level removes 0.05 from the missile time, using the same
 		// clamp at 100.
 		if (_temp._DaodanTime -0.05f <= 0)
 		{
-			_1 = 100;
+			daodanNew = 100;
 		}
 		else
 		{
-			_1= (int)((_temp._DaodanTime -0.05f) * 100);
-			_1= 100 - _1;
+			daodanNew= (int)((_temp._DaodanTime -0.05f) * 100);
+			daodanNew= 100 - daodanNew;
 		}
-		Label_New_4.text=_1.ToString();//升级后值
+		Label_New_4.text=daodanNew.ToString();//升级后值
 		
 	}
 }

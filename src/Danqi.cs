@@ -159,84 +159,84 @@ public class Danqi : MonoBehaviour {
 		if (id == 1001)
 		{
 			LV_3.text = _player._Car1.nItemLevel_danqi.ToString ();
-			int a = _player._Car1.nItemLevel_danqi * 500;
-			danqi_gold.text = a.ToString ();
+			int price = _player._Car1.nItemLevel_danqi * 500;
+			danqi_gold.text = price.ToString ();
 			
-			float to = _player._Car1.nDanQiTime ;
+			float danqiNow = _player._Car1.nDanQiTime ;
 			// Rounds to one decimal by format and parse in the current culture.
-			float to2 = float.Parse (to.ToString("#0.0"));
-			Label_Now_3.text = to2.ToString ();//当前值
-			float from = _player._Car1.nDanQiTime + 0.1f;
-			float from2 = float.Parse (from.ToString("#0.0"));
-			Label_New_3.text = from2.ToString ();//升级后值
+			float danqiNowRounded = float.Parse (danqiNow.ToString("#0.0"));
+			Label_Now_3.text = danqiNowRounded.ToString ();//当前值
+			float danqiNew = _player._Car1.nDanQiTime + 0.1f;
+			float danqiNewRounded = float.Parse (danqiNew.ToString("#0.0"));
+			Label_New_3.text = danqiNewRounded.ToString ();//升级后值
 		}
 		else if (id == 1002)
 		{
 			LV_3.text = _player._Car2.nItemLevel_danqi.ToString ();
-			int a = _player._Car2.nItemLevel_danqi * 500;
-			danqi_gold.text = a.ToString ();
+			int price = _player._Car2.nItemLevel_danqi * 500;
+			danqi_gold.text = price.ToString ();
 			
-			float to = _player._Car2.nDanQiTime ;
-			float to2 = float.Parse (to.ToString("#0.0"));
-			Label_Now_3.text = to2.ToString ();//当前值
-			float from = _player._Car2.nDanQiTime + 0.1f;
-			float from2 = float.Parse (from.ToString("#0.0"));
-			Label_New_3.text = from2.ToString ();//升级后值
+			float danqiNow = _player._Car2.nDanQiTime ;
+			float danqiNowRounded = float.Parse (danqiNow.ToString("#0.0"));
+			Label_Now_3.text = danqiNowRounded.ToString ();//当前值
+			float danqiNew = _player._Car2.nDanQiTime + 0.1f;
+			float danqiNewRounded = float.Parse (danqiNew.ToString("#0.0"));
+			Label_New_3.text = danqiNewRounded.ToString ();//升级后值
 		}
 		else if (id == 1003)
 		{
 			LV_3.text = _player._Car3.nItemLevel_danqi.ToString ();
-			int a = _player._Car3.nItemLevel_danqi * 500;
-			danqi_gold.text = a.ToString ();
+			int price = _player._Car3.nItemLevel_danqi * 500;
+			danqi_gold.text = price.ToString ();
 			
-			float to = _player._Car3.nDanQiTime ;
-			float to2 = float.Parse (to.ToString("#0.0"));
-			Label_Now_3.text = to2.ToString ();//当前值
-			float from = _player._Car3.nDanQiTime + 0.1f;
-			float from2 = float.Parse (from.ToString("#0.0"));
-			Label_New_3.text = from2.ToString ();//升级后值
+			float danqiNow = _player._Car3.nDanQiTime ;
+			float danqiNowRounded = float.Parse (danqiNow.ToString("#0.0"));
+			Label_Now_3.text = danqiNowRounded.ToString ();//当前值
+			float danqiNew = _player._Car3.nDanQiTime + 0.1f;
+			float danqiNewRounded = float.Parse (danqiNew.ToString("#0.0"));
+			Label_New_3.text = danqiNewRounded.ToString ();//升级后值
 		}
 
 		else if (id == 1004)
 		{
 			LV_3.text = _player._Car4.nItemLevel_danqi.ToString ();
-			int a = _player._Car4.nItemLevel_danqi * 500;
-			danqi_gold.text = a.ToString ();
+			int price = _player._Car4.nItemLevel_danqi * 500;
+			danqi_gold.text = price.ToString ();
 			
-			float to = _player._Car4.nDanQiTime ;
-			float to2 = float.Parse (to.ToString("#0.0"));
-			Label_Now_3.text = to2.ToString ();//当前值
-			float from = _player._Car4.nDanQiTime + 0.1f;
-			float from2 = float.Parse (from.ToString("#0.0"));
-			Label_New_3.text = from2.ToString ();//升级后值
+			float danqiNow = _player._Car4.nDanQiTime ;
+			float danqiNowRounded = float.Parse (danqiNow.ToString("#0.0"));
+			Label_Now_3.text = danqiNowRounded.ToString ();//当前值
+			float danqiNew = _player._Car4.nDanQiTime + 0.1f;
+			float danqiNewRounded = float.Parse (danqiNew.ToString("#0.0"));
+			Label_New_3.text = danqiNewRounded.ToString ();//升级后值
 		}
 
 		else if (id == 1005)
 		{
 			LV_3.text = _player._Car5.nItemLevel_danqi.ToString ();
-			int a = _player._Car5.nItemLevel_danqi * 500;
-			danqi_gold.text = a.ToString ();
+			int price = _player._Car5.nItemLevel_danqi * 500;
+			danqi_gold.text = price.ToString ();
 			
-			float to = _player._Car5.nDanQiTime ;
-			float to2 = float.Parse (to.ToString("#0.0"));
-			Label_Now_3.text = to2.ToString ();//当前值
-			float from = _player._Car5.nDanQiTime + 0.1f;
-			float from2 = float.Parse (from.ToString("#0.0"));
-			Label_New_3.text = from2.ToString ();//升级后值
+			float danqiNow = _player._Car5.nDanQiTime ;
+			float danqiNowRounded = float.Parse (danqiNow.ToString("#0.0"));
+			Label_Now_3.text = danqiNowRounded.ToString ();//当前值
+			float danqiNew = _player._Car5.nDanQiTime + 0.1f;
+			float danqiNewRounded = float.Parse (danqiNew.ToString("#0.0"));
+			Label_New_3.text = danqiNewRounded.ToString ();//升级后值
 		}
 
 		else if (id == 1006)
 		{
 			LV_3.text = _player._Car6.nItemLevel_danqi.ToString ();
-			int a = _player._Car6.nItemLevel_danqi * 500;
-			danqi_gold.text = a.ToString ();
+			int price = _player._Car6.nItemLevel_danqi * 500;
+			danqi_gold.text = price.ToString ();
 			
-			float to = _player._Car6.nDanQiTime ;
-			float to2 = float.Parse (to.ToString("#0.0"));
-			Label_Now_3.text = to2.ToString ();//当前值
-			float from = _player._Car6.nDanQiTime + 0.1f;
-			float from2 = float.Parse (from.ToString("#0.0"));
-			Label_New_3.text = from2.ToString ();//升级后值
+			float danqiNow = _player._Car6.nDanQiTime ;
+			float danqiNowRounded = float.Parse (danqiNow.ToString("#0.0"));
+			Label_Now_3.text = danqiNowRounded.ToString ();//当前值
+			float danqiNew = _player._Car6.nDanQiTime + 0.1f;
+			float danqiNewRounded = float.Parse (danqiNew.ToString("#0.0"));
+			Label_New_3.text = danqiNewRounded.ToString ();//升级后值
 		}
 
 	}

@@ -158,39 +158,39 @@ public class Daodan : MonoBehaviour {
 		    int cost=player._Car1.nItemLevel_daodan *500;          
 		    daodan_gold.text=cost.ToString ();       
 		  
-		    int FirstTime=0;
+		    int daodanNow=0;
 		    if (player._Car1.nDaoDanTime<=0)
 		    {
-		   FirstTime=100;
+		   daodanNow=100;
 		    }
 		    
 		    else 
 		    {
 		    // The readout is 100 minus nDaoDanTime in hundredths, truncated to an int. A time of
 		    // 0.3 shows 70. A time of zero or less shows 100.
-		    FirstTime=(int)(player._Car1.nDaoDanTime*100);
-		    FirstTime=100-FirstTime;
+		    daodanNow=(int)(player._Car1.nDaoDanTime*100);
+		    daodanNow=100-daodanNow;
 		    }
 		    
-		    Label_Now_4.text=FirstTime.ToString () ;   
+		    Label_Now_4.text=daodanNow.ToString () ;   
 
 		    
-		    int FirstTime2=0;
+		    int daodanNew=0;
 		    if (player._Car1.nDaoDanTime-0.05f<=0)
 		    {
-		    FirstTime2=100;
+		    daodanNew=100;
 		    }
 		    
 		    else 
 		    {
 		    // This previews the value 0.05 lower: 0.3 becomes 0.25, which shows 75. Once the
 		    // lowered time reaches zero or below, the preview stays at 100.
-		    FirstTime2=(int)((player._Car1.nDaoDanTime-0.05f)*100);
-		    FirstTime2=100-FirstTime2;
+		    daodanNew=(int)((player._Car1.nDaoDanTime-0.05f)*100);
+		    daodanNew=100-daodanNew;
 		    }
 		    
 		    
-		    Label_New_4.text=FirstTime2.ToString () ;   
+		    Label_New_4.text=daodanNew.ToString () ;   
     }
     
     
@@ -201,35 +201,35 @@ public class Daodan : MonoBehaviour {
 		    int cost=player._Car2.nItemLevel_daodan *500;          
 		    daodan_gold.text=cost.ToString ();       
 		  
-		    int FirstTime=0;
+		    int daodanNow=0;
 		    if (player._Car2.nDaoDanTime<=0)
 		    {
-		   FirstTime=100;
+		   daodanNow=100;
 		    }
 		    
 		    else 
 		    {
 		    	  	
-		    FirstTime=(int)(player._Car2.nDaoDanTime*100);
-		    FirstTime=100-FirstTime;
+		    daodanNow=(int)(player._Car2.nDaoDanTime*100);
+		    daodanNow=100-daodanNow;
 		    }
 		    
-		    Label_Now_4.text=FirstTime.ToString () ;   //第一个
+		    Label_Now_4.text=daodanNow.ToString () ;   //第一个
 
-		    int FirstTime2=0;
+		    int daodanNew=0;
 		    if (player._Car2.nDaoDanTime-0.05f<=0)
 		    {
-		    FirstTime2=100;
+		    daodanNew=100;
 		    }
 		    
 		    else 
 		    {
 		    	  	
-		    FirstTime2=(int)((player._Car2.nDaoDanTime-0.05f)*100);
-		    FirstTime2=100-FirstTime2;
+		    daodanNew=(int)((player._Car2.nDaoDanTime-0.05f)*100);
+		    daodanNew=100-daodanNew;
 		    }
 		    
-		    Label_New_4.text=FirstTime2.ToString () ;   
+		    Label_New_4.text=daodanNew.ToString () ;   
     }
     
     
@@ -240,36 +240,36 @@ public class Daodan : MonoBehaviour {
 		    int cost=player._Car3.nItemLevel_daodan *500;          
 		    daodan_gold.text=cost.ToString ();       
 		  
-		    int FirstTime=0;
+		    int daodanNow=0;
 		    if (player._Car3.nDaoDanTime<=0)
 		    {
-		   FirstTime=100;
+		   daodanNow=100;
 		    }
 		    
 		    else 
 		    {
 		    	  
 		    	  	
-		    FirstTime=(int)(player._Car3.nDaoDanTime*100);
-		    FirstTime=100-FirstTime;
+		    daodanNow=(int)(player._Car3.nDaoDanTime*100);
+		    daodanNow=100-daodanNow;
 		    }
 		    
-		    Label_Now_4.text=FirstTime.ToString () ;   //第一个
+		    Label_Now_4.text=daodanNow.ToString () ;   //第一个
 
-		    int FirstTime2=0;
+		    int daodanNew=0;
 		    if (player._Car3.nDaoDanTime-0.05f<=0)
 		    {
-		    FirstTime2=100;
+		    daodanNew=100;
 		    }
 		    
 		    else 
 		    {
 		    	  	
-		    FirstTime2=(int)((player._Car3.nDaoDanTime-0.05f)*100);
-		    FirstTime2=100-FirstTime2;
+		    daodanNew=(int)((player._Car3.nDaoDanTime-0.05f)*100);
+		    daodanNew=100-daodanNew;
 		    }
 		    
-		    Label_New_4.text=FirstTime2.ToString () ;   	
+		    Label_New_4.text=daodanNew.ToString () ;   	
     }
     
     
@@ -281,35 +281,35 @@ public class Daodan : MonoBehaviour {
 		    int cost=player._Car4.nItemLevel_daodan *500;          
 		    daodan_gold.text=cost.ToString ();       
 		  
-		    int FirstTime=0;
+		    int daodanNow=0;
 		    if (player._Car4.nDaoDanTime<=0)
 		    {
-		   FirstTime=100;
+		   daodanNow=100;
 		    }
 		    
 		    else 
 		    {
 		    	  	
-		    FirstTime=(int)(player._Car4.nDaoDanTime*100);
-		    FirstTime=100-FirstTime;
+		    daodanNow=(int)(player._Car4.nDaoDanTime*100);
+		    daodanNow=100-daodanNow;
 		    }
 		    
-		    Label_Now_4.text=FirstTime.ToString () ;   //第一个
+		    Label_Now_4.text=daodanNow.ToString () ;   //第一个
 
-		    int FirstTime2=0;
+		    int daodanNew=0;
 		    if (player._Car4.nDaoDanTime-0.05f<=0)
 		    {
-		    FirstTime2=100;
+		    daodanNew=100;
 		    }
 		    
 		    else 
 		    {
 		    	  	
-		    FirstTime2=(int)((player._Car4.nDaoDanTime-0.05f)*100);
-		    FirstTime2=100-FirstTime2;
+		    daodanNew=(int)((player._Car4.nDaoDanTime-0.05f)*100);
+		    daodanNew=100-daodanNew;
 		    }
 		    
-		    Label_New_4.text=FirstTime2.ToString () ;   
+		    Label_New_4.text=daodanNew.ToString () ;   
     }
     
     
@@ -319,36 +319,36 @@ public class Daodan : MonoBehaviour {
 		 
 		    int cost=player._Car5.nItemLevel_daodan *500;          
 		    daodan_gold.text=cost.ToString ();       	  
-		    int FirstTime=0;
+		    int daodanNow=0;
 		    if (player._Car5.nDaoDanTime<=0)
 		    {
-		   FirstTime=100;
+		   daodanNow=100;
 		    }
 		    
 		    else 
 		    {
 	
 		    	  	
-		    FirstTime=(int)(player._Car5.nDaoDanTime*100);
-		    FirstTime=100-FirstTime;
+		    daodanNow=(int)(player._Car5.nDaoDanTime*100);
+		    daodanNow=100-daodanNow;
 		    }
 		    
-		    Label_Now_4.text=FirstTime.ToString () ;   //第一个
+		    Label_Now_4.text=daodanNow.ToString () ;   //第一个
 
-		    int FirstTime2=0;
+		    int daodanNew=0;
 		    if (player._Car5.nDaoDanTime-0.05f<=0)
 		    {
-		    FirstTime2=100;
+		    daodanNew=100;
 		    }
 		    
 		    else 
 		    {
 		    	  	
-		    FirstTime2=(int)((player._Car5.nDaoDanTime-0.05f)*100);
-		    FirstTime2=100-FirstTime2;
+		    daodanNew=(int)((player._Car5.nDaoDanTime-0.05f)*100);
+		    daodanNew=100-daodanNew;
 		    }
 		    
-		    Label_New_4.text=FirstTime2.ToString () ;   
+		    Label_New_4.text=daodanNew.ToString () ;   
     }
     
    else if (id==1006 )
@@ -358,35 +358,35 @@ public class Daodan : MonoBehaviour {
 		    int cost=player._Car6.nItemLevel_daodan *500;          
 		    daodan_gold.text=cost.ToString ();       
 		  
-		    int FirstTime=0;
+		    int daodanNow=0;
 		    if (player._Car6.nDaoDanTime<=0)
 		    {
-		   FirstTime=100;
+		   daodanNow=100;
 		    }
 		    
 		    else 
 		    {
 		    	  	
-		    FirstTime=(int)(player._Car6.nDaoDanTime*100);
-		    FirstTime=100-FirstTime;
+		    daodanNow=(int)(player._Car6.nDaoDanTime*100);
+		    daodanNow=100-daodanNow;
 		    }
 		    
-		    Label_Now_4.text=FirstTime.ToString () ;   //第一个
+		    Label_Now_4.text=daodanNow.ToString () ;   //第一个
 
-		    int FirstTime2=0;
+		    int daodanNew=0;
 		    if (player._Car6.nDaoDanTime-0.05f<=0)
 		    {
-		    FirstTime2=100;
+		    daodanNew=100;
 		    }
 		    
 		    else 
 		    {
 		    	  	
-		    FirstTime2=(int)((player._Car6.nDaoDanTime-0.05f)*100);
-		    FirstTime2=100-FirstTime2;
+		    daodanNew=(int)((player._Car6.nDaoDanTime-0.05f)*100);
+		    daodanNew=100-daodanNew;
 		    }
 		    
-		    Label_New_4.text=FirstTime2.ToString () ;   
+		    Label_New_4.text=daodanNew.ToString () ;   
     }
    	  	
     }

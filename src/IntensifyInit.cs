@@ -65,61 +65,61 @@ public class IntensifyInit : MonoBehaviour {
             LV_4.text = _player._Car1.nItemLevel_daodan.ToString();
 
             //******************获取升级前后数据***************
-            float aa = 100f / (_player._Car1.nJiasu / 0.12f * 25);//加速度强化
+            float jiasuNow = 100f / (_player._Car1.nJiasu / 0.12f * 25);//加速度强化
             // Formatting with "#0.00" and parsing back rounds the value to two decimals before
             // display. For example, 1.3714 becomes 1.37, and ToString then drops trailing zeros,
             // so 1.60 shows as 1.6.
-            float bb = float.Parse(aa.ToString("#0.00"));
-            Label_Now_1.text = bb.ToString();
+            float jiasuNowRounded = float.Parse(jiasuNow.ToString("#0.00"));
+            Label_Now_1.text = jiasuNowRounded.ToString();
             // The next level adds 0.05 to nJiasu, matching one acceleration upgrade step. For
             // example, 0.3 becomes 0.35, which gives 100 / 72.92 ≈ 1.37.
-            float cc = 100f / ((_player._Car1.nJiasu + 0.05f) / 0.12f * 25);
-            float dd = float.Parse(cc.ToString("#0.00"));
-            Label_New_1.text = dd.ToString();
+            float jiasuNew = 100f / ((_player._Car1.nJiasu + 0.05f) / 0.12f * 25);
+            float jiasuNewRounded = float.Parse(jiasuNew.ToString("#0.00"));
+            Label_New_1.text = jiasuNewRounded.ToString();
 
             Label_Now_2.text = _player._Car1.nMaxjiasu.ToString();
             // The next level shows top speed 5 higher than now. For example, 350 shows as 355.
             Label_New_2.text = (_player._Car1.nMaxjiasu + 5).ToString();
 
-            float ab = _player._Car1.nDanQiTime;//弹夹容量
+            float danqiNow = _player._Car1.nDanQiTime;//弹夹容量
             // Magazine time is rounded to one decimal for display. The next level adds 0.1, so 6.0
             // shows as 6.1.
-            float bc = float.Parse(ab.ToString("#0.0"));
-            Label_Now_3.text = bc.ToString();
-            float ca = _player._Car1.nDanQiTime + 0.1f;
-            float cd = float.Parse(ca.ToString("#0.0"));
-            Label_New_3.text = cd.ToString();
+            float danqiNowRounded = float.Parse(danqiNow.ToString("#0.0"));
+            Label_Now_3.text = danqiNowRounded.ToString();
+            float danqiNew = _player._Car1.nDanQiTime + 0.1f;
+            float danqiNewRounded = float.Parse(danqiNew.ToString("#0.0"));
+            Label_New_3.text = danqiNewRounded.ToString();
 
-            float ba = _player._Car1.nDaoDanTime;//投弹数量
+            float daodanTime = _player._Car1.nDaoDanTime;//投弹数量
             // The missile value is shown as 100 minus nDaoDanTime in hundredths. For example, 0.3
             // gives 100 - 30 = 70. Zero or a negative value shows the full 100.
-            int ac = 0;
-            if (ba <= 0)
+            int daodanNow = 0;
+            if (daodanTime <= 0)
             {
-                ac = 100;
+                daodanNow = 100;
             }
             else
             {
                 // The int cast truncates, so 0.347 becomes 34 and the label shows 66.
-                ac = (int)(ba * 100);
-                ac = 100 - ac;
+                daodanNow = (int)(daodanTime * 100);
+                daodanNow = 100 - daodanNow;
             }
-            Label_Now_4.text = ac.ToString();
+            Label_Now_4.text = daodanNow.ToString();
 
-            int ad = 0;
+            int daodanNew = 0;
             // The next level is the current value lowered by 0.05, shown the same way. For
-            // example, 0.3 gives 0.25, so the label shows 75. The check on ba - 0.05 keeps the
+            // example, 0.3 gives 0.25, so the label shows 75. The check on daodanTime - 0.05 keeps the
             // label at 100 once the lowered value reaches zero.
-            if (ba - 0.05f <= 0)
+            if (daodanTime - 0.05f <= 0)
             {
-                ad = 100;
+                daodanNew = 100;
             }
             else
             {
-                ad = (int)((ba - 0.05f) * 100);
-                ad = 100 - ad;
+                daodanNew = (int)((daodanTime - 0.05f) * 100);
+                daodanNew = 100 - daodanNew;
             }
-            Label_New_4.text = ad.ToString();
+            Label_New_4.text = daodanNew.ToString();
             //**************************************************
 
             float MmaxTmp = 0;
@@ -236,47 +236,47 @@ public class IntensifyInit : MonoBehaviour {
             LV_4.text = _player._Car2.nItemLevel_daodan.ToString();
 
             //******************获取升级前后数据***************
-            float aa = 100f / (_player._Car2.nJiasu / 0.12f * 25);//加速度强化
-            float bb = float.Parse(aa.ToString("#0.00"));
-            Label_Now_1.text = bb.ToString();
-            float cc = 100f / ((_player._Car2.nJiasu + 0.05f) / 0.12f * 25);
-            float dd = float.Parse(cc.ToString("#0.00"));
-            Label_New_1.text = dd.ToString();
+            float jiasuNow = 100f / (_player._Car2.nJiasu / 0.12f * 25);//加速度强化
+            float jiasuNowRounded = float.Parse(jiasuNow.ToString("#0.00"));
+            Label_Now_1.text = jiasuNowRounded.ToString();
+            float jiasuNew = 100f / ((_player._Car2.nJiasu + 0.05f) / 0.12f * 25);
+            float jiasuNewRounded = float.Parse(jiasuNew.ToString("#0.00"));
+            Label_New_1.text = jiasuNewRounded.ToString();
 
             Label_Now_2.text = _player._Car2.nMaxjiasu.ToString();
             Label_New_2.text = (_player._Car2.nMaxjiasu + 5).ToString();
 
-            float ab = _player._Car2.nDanQiTime;//弹夹容量
-            float bc = float.Parse(ab.ToString("#0.0"));
-            Label_Now_3.text = bc.ToString();
-            float ca = _player._Car2.nDanQiTime + 0.1f;
-            float cd = float.Parse(ca.ToString("#0.0"));
-            Label_New_3.text = cd.ToString();
+            float danqiNow = _player._Car2.nDanQiTime;//弹夹容量
+            float danqiNowRounded = float.Parse(danqiNow.ToString("#0.0"));
+            Label_Now_3.text = danqiNowRounded.ToString();
+            float danqiNew = _player._Car2.nDanQiTime + 0.1f;
+            float danqiNewRounded = float.Parse(danqiNew.ToString("#0.0"));
+            Label_New_3.text = danqiNewRounded.ToString();
 
-            float ba = _player._Car2.nDaoDanTime;//投弹数量
-            int ac = 0;
-            if (ba <= 0)
+            float daodanTime = _player._Car2.nDaoDanTime;//投弹数量
+            int daodanNow = 0;
+            if (daodanTime <= 0)
             {
-                ac = 100;
+                daodanNow = 100;
             }
             else
             {
-                ac = (int)(ba * 100);
-                ac = 100 - ac;
+                daodanNow = (int)(daodanTime * 100);
+                daodanNow = 100 - daodanNow;
             }
-            Label_Now_4.text = ac.ToString();
+            Label_Now_4.text = daodanNow.ToString();
 
-            int ad = 0;
-            if (ba - 0.05f <= 0)
+            int daodanNew = 0;
+            if (daodanTime - 0.05f <= 0)
             {
-                ad = 100;
+                daodanNew = 100;
             }
             else
             {
-                ad = (int)((ba - 0.05f) * 100);
-                ad = 100 - ad;
+                daodanNew = (int)((daodanTime - 0.05f) * 100);
+                daodanNew = 100 - daodanNew;
             }
-            Label_New_4.text = ad.ToString();
+            Label_New_4.text = daodanNew.ToString();
             //**************************************************
 
             float MmaxTmp = 0;
@@ -372,47 +372,47 @@ public class IntensifyInit : MonoBehaviour {
             LV_4.text = _player._Car3.nItemLevel_daodan.ToString();
 
             //******************获取升级前后数据***************
-            float aa = 100f / (_player._Car3.nJiasu / 0.12f * 25);//加速度强化
-            float bb = float.Parse(aa.ToString("#0.00"));
-            Label_Now_1.text = bb.ToString();
-            float cc = 100f / ((_player._Car3.nJiasu + 0.05f) / 0.12f * 25);
-            float dd = float.Parse(cc.ToString("#0.00"));
-            Label_New_1.text = dd.ToString();
+            float jiasuNow = 100f / (_player._Car3.nJiasu / 0.12f * 25);//加速度强化
+            float jiasuNowRounded = float.Parse(jiasuNow.ToString("#0.00"));
+            Label_Now_1.text = jiasuNowRounded.ToString();
+            float jiasuNew = 100f / ((_player._Car3.nJiasu + 0.05f) / 0.12f * 25);
+            float jiasuNewRounded = float.Parse(jiasuNew.ToString("#0.00"));
+            Label_New_1.text = jiasuNewRounded.ToString();
 
             Label_Now_2.text = _player._Car3.nMaxjiasu.ToString();
             Label_New_2.text = (_player._Car3.nMaxjiasu + 5).ToString();
 
-            float ab = _player._Car3.nDanQiTime;//弹夹容量
-            float bc = float.Parse(ab.ToString("#0.0"));
-            Label_Now_3.text = bc.ToString();
-            float ca = _player._Car3.nDanQiTime + 0.1f;
-            float cd = float.Parse(ca.ToString("#0.0"));
-            Label_New_3.text = cd.ToString();
+            float danqiNow = _player._Car3.nDanQiTime;//弹夹容量
+            float danqiNowRounded = float.Parse(danqiNow.ToString("#0.0"));
+            Label_Now_3.text = danqiNowRounded.ToString();
+            float danqiNew = _player._Car3.nDanQiTime + 0.1f;
+            float danqiNewRounded = float.Parse(danqiNew.ToString("#0.0"));
+            Label_New_3.text = danqiNewRounded.ToString();
 
-            float ba = _player._Car3.nDaoDanTime;//投弹数量
-            int ac = 0;
-            if (ba <= 0)
+            float daodanTime = _player._Car3.nDaoDanTime;//投弹数量
+            int daodanNow = 0;
+            if (daodanTime <= 0)
             {
-                ac = 100;
+                daodanNow = 100;
             }
             else
             {
-                ac = (int)(ba * 100);
-                ac = 100 - ac;
+                daodanNow = (int)(daodanTime * 100);
+                daodanNow = 100 - daodanNow;
             }
-            Label_Now_4.text = ac.ToString();
+            Label_Now_4.text = daodanNow.ToString();
 
-            int ad = 0;
-            if (ba - 0.05f <= 0)
+            int daodanNew = 0;
+            if (daodanTime - 0.05f <= 0)
             {
-                ad = 100;
+                daodanNew = 100;
             }
             else
             {
-                ad = (int)((ba - 0.05f) * 100);
-                ad = 100 - ad;
+                daodanNew = (int)((daodanTime - 0.05f) * 100);
+                daodanNew = 100 - daodanNew;
             }
-            Label_New_4.text = ad.ToString();
+            Label_New_4.text = daodanNew.ToString();
             //**************************************************
 
             float MmaxTmp = 0;
@@ -507,47 +507,47 @@ public class IntensifyInit : MonoBehaviour {
             LV_4.text = _player._Car4.nItemLevel_daodan.ToString();
 
             //******************获取升级前后数据***************
-            float aa = 100f / (_player._Car4.nJiasu / 0.12f * 25);//加速度强化
-            float bb = float.Parse(aa.ToString("#0.00"));
-            Label_Now_1.text = bb.ToString();
-            float cc = 100f / ((_player._Car4.nJiasu + 0.05f) / 0.12f * 25);
-            float dd = float.Parse(cc.ToString("#0.00"));
-            Label_New_1.text = dd.ToString();
+            float jiasuNow = 100f / (_player._Car4.nJiasu / 0.12f * 25);//加速度强化
+            float jiasuNowRounded = float.Parse(jiasuNow.ToString("#0.00"));
+            Label_Now_1.text = jiasuNowRounded.ToString();
+            float jiasuNew = 100f / ((_player._Car4.nJiasu + 0.05f) / 0.12f * 25);
+            float jiasuNewRounded = float.Parse(jiasuNew.ToString("#0.00"));
+            Label_New_1.text = jiasuNewRounded.ToString();
 
             Label_Now_2.text = _player._Car4.nMaxjiasu.ToString();
             Label_New_2.text = (_player._Car4.nMaxjiasu + 5).ToString();
 
-            float ab = _player._Car4.nDanQiTime;//弹夹容量
-            float bc = float.Parse(ab.ToString("#0.0"));
-            Label_Now_3.text = bc.ToString();
-            float ca = _player._Car4.nDanQiTime + 0.1f;
-            float cd = float.Parse(ca.ToString("#0.0"));
-            Label_New_3.text = cd.ToString();
+            float danqiNow = _player._Car4.nDanQiTime;//弹夹容量
+            float danqiNowRounded = float.Parse(danqiNow.ToString("#0.0"));
+            Label_Now_3.text = danqiNowRounded.ToString();
+            float danqiNew = _player._Car4.nDanQiTime + 0.1f;
+            float danqiNewRounded = float.Parse(danqiNew.ToString("#0.0"));
+            Label_New_3.text = danqiNewRounded.ToString();
 
-            float ba = _player._Car4.nDaoDanTime;//投弹数量
-            int ac = 0;
-            if (ba <= 0)
+            float daodanTime = _player._Car4.nDaoDanTime;//投弹数量
+            int daodanNow = 0;
+            if (daodanTime <= 0)
             {
-                ac = 100;
+                daodanNow = 100;
             }
             else
             {
-                ac = (int)(ba * 100);
-                ac = 100 - ac;
+                daodanNow = (int)(daodanTime * 100);
+                daodanNow = 100 - daodanNow;
             }
-            Label_Now_4.text = ac.ToString();
+            Label_Now_4.text = daodanNow.ToString();
 
-            int ad = 0;
-            if (ba - 0.05f <= 0)
+            int daodanNew = 0;
+            if (daodanTime - 0.05f <= 0)
             {
-                ad = 100;
+                daodanNew = 100;
             }
             else
             {
-                ad = (int)((ba - 0.05f) * 100);
-                ad = 100 - ad;
+                daodanNew = (int)((daodanTime - 0.05f) * 100);
+                daodanNew = 100 - daodanNew;
             }
-            Label_New_4.text = ad.ToString();
+            Label_New_4.text = daodanNew.ToString();
             //**************************************************
 
             float MmaxTmp = 0;
@@ -642,47 +642,47 @@ public class IntensifyInit : MonoBehaviour {
             LV_4.text = _player._Car5.nItemLevel_daodan.ToString();
 
             //******************获取升级前后数据***************
-            float aa = 100f / (_player._Car5.nJiasu / 0.12f * 25);//加速度强化
-            float bb = float.Parse(aa.ToString("#0.00"));
-            Label_Now_1.text = bb.ToString();
-            float cc = 100f / ((_player._Car5.nJiasu + 0.05f) / 0.12f * 25);
-            float dd = float.Parse(cc.ToString("#0.00"));
-            Label_New_1.text = dd.ToString();
+            float jiasuNow = 100f / (_player._Car5.nJiasu / 0.12f * 25);//加速度强化
+            float jiasuNowRounded = float.Parse(jiasuNow.ToString("#0.00"));
+            Label_Now_1.text = jiasuNowRounded.ToString();
+            float jiasuNew = 100f / ((_player._Car5.nJiasu + 0.05f) / 0.12f * 25);
+            float jiasuNewRounded = float.Parse(jiasuNew.ToString("#0.00"));
+            Label_New_1.text = jiasuNewRounded.ToString();
 
             Label_Now_2.text = _player._Car5.nMaxjiasu.ToString();
             Label_New_2.text = (_player._Car5.nMaxjiasu + 5).ToString();
 
-            float ab = _player._Car5.nDanQiTime;//弹夹容量
-            float bc = float.Parse(ab.ToString("#0.0"));
-            Label_Now_3.text = bc.ToString();
-            float ca = _player._Car5.nDanQiTime + 0.1f;
-            float cd = float.Parse(ca.ToString("#0.0"));
-            Label_New_3.text = cd.ToString();
+            float danqiNow = _player._Car5.nDanQiTime;//弹夹容量
+            float danqiNowRounded = float.Parse(danqiNow.ToString("#0.0"));
+            Label_Now_3.text = danqiNowRounded.ToString();
+            float danqiNew = _player._Car5.nDanQiTime + 0.1f;
+            float danqiNewRounded = float.Parse(danqiNew.ToString("#0.0"));
+            Label_New_3.text = danqiNewRounded.ToString();
 
-            float ba = _player._Car5.nDaoDanTime;//投弹数量
-            int ac = 0;
-            if (ba <= 0)
+            float daodanTime = _player._Car5.nDaoDanTime;//投弹数量
+            int daodanNow = 0;
+            if (daodanTime <= 0)
             {
-                ac = 100;
+                daodanNow = 100;
             }
             else
             {
-                ac = (int)(ba * 100);
-                ac = 100 - ac;
+                daodanNow = (int)(daodanTime * 100);
+                daodanNow = 100 - daodanNow;
             }
-            Label_Now_4.text = ac.ToString();
+            Label_Now_4.text = daodanNow.ToString();
 
-            int ad = 0;
-            if (ba - 0.05f <= 0)
+            int daodanNew = 0;
+            if (daodanTime - 0.05f <= 0)
             {
-                ad = 100;
+                daodanNew = 100;
             }
             else
             {
-                ad = (int)((ba - 0.05f) * 100);
-                ad = 100 - ad;
+                daodanNew = (int)((daodanTime - 0.05f) * 100);
+                daodanNew = 100 - daodanNew;
             }
-            Label_New_4.text = ad.ToString();
+            Label_New_4.text = daodanNew.ToString();
             //**************************************************
 
             float MmaxTmp = 0;
@@ -779,47 +779,47 @@ public class IntensifyInit : MonoBehaviour {
             LV_4.text = _player._Car6.nItemLevel_daodan.ToString();
 
             //******************获取升级前后数据***************
-            float aa = 100f / (_player._Car6.nJiasu / 0.12f * 25);//加速度强化
-            float bb = float.Parse(aa.ToString("#0.00"));
-            Label_Now_1.text = bb.ToString();
-            float cc = 100f / ((_player._Car6.nJiasu + 0.05f) / 0.12f * 25);
-            float dd = float.Parse(cc.ToString("#0.00"));
-            Label_New_1.text = dd.ToString();
+            float jiasuNow = 100f / (_player._Car6.nJiasu / 0.12f * 25);//加速度强化
+            float jiasuNowRounded = float.Parse(jiasuNow.ToString("#0.00"));
+            Label_Now_1.text = jiasuNowRounded.ToString();
+            float jiasuNew = 100f / ((_player._Car6.nJiasu + 0.05f) / 0.12f * 25);
+            float jiasuNewRounded = float.Parse(jiasuNew.ToString("#0.00"));
+            Label_New_1.text = jiasuNewRounded.ToString();
 
             Label_Now_2.text = _player._Car6.nMaxjiasu.ToString();
             Label_New_2.text = (_player._Car6.nMaxjiasu + 5).ToString();
 
-            float ab = _player._Car6.nDanQiTime;//弹夹容量
-            float bc = float.Parse(ab.ToString("#0.0"));
-            Label_Now_3.text = bc.ToString();
-            float ca = _player._Car6.nDanQiTime + 0.1f;
-            float cd = float.Parse(ca.ToString("#0.0"));
-            Label_New_3.text = cd.ToString();
+            float danqiNow = _player._Car6.nDanQiTime;//弹夹容量
+            float danqiNowRounded = float.Parse(danqiNow.ToString("#0.0"));
+            Label_Now_3.text = danqiNowRounded.ToString();
+            float danqiNew = _player._Car6.nDanQiTime + 0.1f;
+            float danqiNewRounded = float.Parse(danqiNew.ToString("#0.0"));
+            Label_New_3.text = danqiNewRounded.ToString();
 
-            float ba = _player._Car6.nDaoDanTime;//投弹数量
-            int ac = 0;
-            if (ba <= 0)
+            float daodanTime = _player._Car6.nDaoDanTime;//投弹数量
+            int daodanNow = 0;
+            if (daodanTime <= 0)
             {
-                ac = 100;
+                daodanNow = 100;
             }
             else
             {
-                ac = (int)(ba * 100);
-                ac = 100 - ac;
+                daodanNow = (int)(daodanTime * 100);
+                daodanNow = 100 - daodanNow;
             }
-            Label_Now_4.text = ac.ToString();
+            Label_Now_4.text = daodanNow.ToString();
 
-            int ad = 0;
-            if (ba - 0.05f <= 0)
+            int daodanNew = 0;
+            if (daodanTime - 0.05f <= 0)
             {
-                ad = 100;
+                daodanNew = 100;
             }
             else
             {
-                ad = (int)((ba - 0.05f) * 100);
-                ad = 100 - ad;
+                daodanNew = (int)((daodanTime - 0.05f) * 100);
+                daodanNew = 100 - daodanNew;
             }
-            Label_New_4.text = ad.ToString();
+            Label_New_4.text = daodanNew.ToString();
             //**************************************************
 
             float MmaxTmp = 0;
