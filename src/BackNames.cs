@@ -21,20 +21,20 @@ public class BackNames : MonoBehaviour {
     /// </summary>
     public void OnBack()
     {
-        string str = input.value;
+        string newName = input.value;
         int size = txt.GetSize();
         // Column 1 of every row after the header is read. An empty input is always rejected.
         for (int i = 1; i < size; i++)
         {
-            string s = txt.GetDataByRowAndCol(i, 1);
-            bool wanning = str == "" || str.Contains(s);
-            if (wanning == true)
+            string bannedWord = txt.GetDataByRowAndCol(i, 1);
+            bool rejected = newName == "" || newName.Contains(bannedWord);
+            if (rejected == true)
             {
                 feifa.transform.localScale = new Vector3(1, 1, 1);
                 return;
             }
         }
-        Player.GetInstance().SavePlayerName(str);
+        Player.GetInstance().SavePlayerName(newName);
         playername.text = Player.GetInstance().player_name;
         panel.transform.localPosition = new Vector3(0, -6000, 0);
         NetWorkState state = net_wangluo.GetState();

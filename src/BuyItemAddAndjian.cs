@@ -15,10 +15,10 @@ public class BuyItemAddAndjian : MonoBehaviour {
 
         player.ItemNum++;
 
-        int num = player.ItemNum * 5000;
+        int price = player.ItemNum * 5000;
 
         Item_Num.text = player.ItemNum.ToString();
-        Gold_Num.text = num.ToString();
+        Gold_Num.text = price.ToString();
     }
 
     public void OnJian()
@@ -31,9 +31,9 @@ public class BuyItemAddAndjian : MonoBehaviour {
         }
         player.ItemNum--;
 
-        int num = player.ItemNum * 5000;
+        int price = player.ItemNum * 5000;
 
         Item_Num.text = player.ItemNum.ToString();
-        Gold_Num.text = num.ToString();
+        Gold_Num.text = price.ToString();
     }
 }

@@ -310,24 +310,24 @@ public class Fanpan : MonoBehaviour {
 				}
 	}
 	/// <summary>
-	/// Passes the slot's ID and its position on to SetItemSprite. The position decides which
+	/// Passes the slot's item ID and its position on to SetItemSprite. The position decides which
 	/// Lottery_name is left off the other cards.
 	/// </summary>
-	void SetItem(int id)
+	void SetItem(int slot)
 	{
 		Player player = Player.GetInstance ();
-		if (id == 1) {
+		if (slot == 1) {
 						SetItemSprite (player.Lottery_ID1,1);
-				} else if (id == 2) {
+				} else if (slot == 2) {
 						SetItemSprite (player.Lottery_ID2,2);
 				}
-		else if (id == 3) {
+		else if (slot == 3) {
 						SetItemSprite (player.Lottery_ID3,3);
 				}
-		else if (id == 4) {
+		else if (slot == 4) {
 						SetItemSprite (player.Lottery_ID4,4);
 				}
-		else if (id == 5) {
+		else if (slot == 5) {
 						SetItemSprite (player.Lottery_ID5,5);
 				}
 	}
@@ -531,18 +531,18 @@ public class Fanpan : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// num is the won slot's ID and DBpos is its position 1..5. The flipped card shows
-	/// getItemName(num), and the other four are filled by SetItemButtonN, where N is the card
+	/// itemId is the won slot's item ID and DBpos is its position 1..5. The flipped card shows
+	/// getItemName(itemId), and the other four are filled by SetItemButtonN, where N is the card
 	/// index. A DBpos outside 1..5 leaves those four cards unchanged.
 	/// </summary>
-	void SetItemSprite(int num,int DBpos)
+	void SetItemSprite(int itemId,int DBpos)
 	{
 		Player player = Player.GetInstance ();
 		if (player.Lottery_ButtonNum == 1) 
 		{
 			// getItemName also grants the prize. It must therefore run exactly once per draw, and
 			// only here.
-			string item_name = getItemName(num);
+			string item_name = getItemName(itemId);
 			biaozhi1.spriteName = item_name;
 			switch(DBpos)
 			{
@@ -566,7 +566,7 @@ public class Fanpan : MonoBehaviour {
 		}
 		else if(player.Lottery_ButtonNum == 2)
 		{
-			string item_name = getItemName(num);
+			string item_name = getItemName(itemId);
 			biaozhi2.spriteName = item_name;
 			switch(DBpos)
 			{
@@ -589,7 +589,7 @@ public class Fanpan : MonoBehaviour {
 		}
 		else if(player.Lottery_ButtonNum == 3)
 		{
-			string item_name = getItemName(num);
+			string item_name = getItemName(itemId);
 			biaozhi3.spriteName = item_name;
 			switch(DBpos)
 			{
@@ -612,7 +612,7 @@ public class Fanpan : MonoBehaviour {
 		}
 		else if(player.Lottery_ButtonNum == 4)
 		{
-			string item_name = getItemName(num);
+			string item_name = getItemName(itemId);
 			biaozhi4.spriteName = item_name;
 			switch(DBpos)
 			{
@@ -635,7 +635,7 @@ public class Fanpan : MonoBehaviour {
 		}
 		else if(player.Lottery_ButtonNum == 5)
 		{
-			string item_name = getItemName(num);
+			string item_name = getItemName(itemId);
 			biaozhi5.spriteName = item_name;
 			switch(DBpos)
 			{

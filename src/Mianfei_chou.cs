@@ -73,39 +73,39 @@ public class Mianfei_chou : MonoBehaviour
             huode3.transform.localScale = new Vector3(0, 0, 0);
             huode4.transform.localScale = new Vector3(0, 0, 0);
             huode5.transform.localScale = new Vector3(0, 0, 0);
-            string str_num = null;
+            string itemSprite = null;
             //生成随机数
             int item1 = Random.Range(1, 1200);
-            str_num = ItemSpriteNames(item1);
+            itemSprite = ItemSpriteNames(item1);
             // The same roll feeds both ItemID and ItemSpriteNames, which keeps the stored ID and
             // the shown icon in step.
             player.Lottery_ID1 = ItemID(item1);
-            player.Lottery_name1 = str_num;
-            biaozhi1.spriteName = str_num;
+            player.Lottery_name1 = itemSprite;
+            biaozhi1.spriteName = itemSprite;
 
             int item2 = Random.Range(1, 1200);
-            str_num = ItemSpriteNames(item2);
+            itemSprite = ItemSpriteNames(item2);
             player.Lottery_ID2 = ItemID(item2);
-            player.Lottery_name2 = str_num;
-            biaozhi2.spriteName = str_num;
+            player.Lottery_name2 = itemSprite;
+            biaozhi2.spriteName = itemSprite;
 
             int item3 = Random.Range(1, 1200);
-            str_num = ItemSpriteNames(item3);
+            itemSprite = ItemSpriteNames(item3);
             player.Lottery_ID3 = ItemID(item3);
-            player.Lottery_name3 = str_num;
-            biaozhi3.spriteName = str_num;
+            player.Lottery_name3 = itemSprite;
+            biaozhi3.spriteName = itemSprite;
 
             int item4 = Random.Range(1, 1200);
-            str_num = ItemSpriteNames(item4);
+            itemSprite = ItemSpriteNames(item4);
             player.Lottery_ID4 = ItemID(item4);
-            player.Lottery_name4 = str_num;
-            biaozhi4.spriteName = str_num;
+            player.Lottery_name4 = itemSprite;
+            biaozhi4.spriteName = itemSprite;
 
             int item5 = Random.Range(1, 1200);
-            str_num = ItemSpriteNames(item5);
+            itemSprite = ItemSpriteNames(item5);
             player.Lottery_ID5 = ItemID(item5);
-            player.Lottery_name5 = str_num;
-            biaozhi5.spriteName = str_num;
+            player.Lottery_name5 = itemSprite;
+            biaozhi5.spriteName = itemSprite;
             // The delay lets the tap register before the card flip starts.
             Invoke("Atcion1", 2.0f);
         }
@@ -144,37 +144,37 @@ public class Mianfei_chou : MonoBehaviour
             huode4.transform.localScale = new Vector3(0, 0, 0);
             huode5.transform.localScale = new Vector3(0, 0, 0);
 
-            string str_num = null;
+            string itemSprite = null;
             //生成随机数
             int item1 = Random.Range(1, 1200);
-            str_num = ItemSpriteNames(item1);
+            itemSprite = ItemSpriteNames(item1);
             player.Lottery_ID1 = ItemID(item1);
-            player.Lottery_name1 = str_num;
-            biaozhi1.spriteName = str_num;
+            player.Lottery_name1 = itemSprite;
+            biaozhi1.spriteName = itemSprite;
 
             int item2 = Random.Range(1, 1200);
-            str_num = ItemSpriteNames(item2);
+            itemSprite = ItemSpriteNames(item2);
             player.Lottery_ID2 = ItemID(item2);
-            player.Lottery_name2 = str_num;
-            biaozhi2.spriteName = str_num;
+            player.Lottery_name2 = itemSprite;
+            biaozhi2.spriteName = itemSprite;
 
             int item3 = Random.Range(1, 1200);
-            str_num = ItemSpriteNames(item3);
+            itemSprite = ItemSpriteNames(item3);
             player.Lottery_ID3 = ItemID(item3);
-            player.Lottery_name3 = str_num;
-            biaozhi3.spriteName = str_num;
+            player.Lottery_name3 = itemSprite;
+            biaozhi3.spriteName = itemSprite;
 
             int item4 = Random.Range(1, 1200);
-            str_num = ItemSpriteNames(item4);
+            itemSprite = ItemSpriteNames(item4);
             player.Lottery_ID4 = ItemID(item4);
-            player.Lottery_name4 = str_num;
-            biaozhi4.spriteName = str_num;
+            player.Lottery_name4 = itemSprite;
+            biaozhi4.spriteName = itemSprite;
 
             int item5 = Random.Range(1, 1200);
-            str_num = ItemSpriteNames(item5);
+            itemSprite = ItemSpriteNames(item5);
             player.Lottery_ID5 = ItemID(item5);
-            player.Lottery_name5 = str_num;
-            biaozhi5.spriteName = str_num;
+            player.Lottery_name5 = itemSprite;
+            biaozhi5.spriteName = itemSprite;
             // The free draw waits 3 seconds before the flip, while the paid draw waits 2.
             Invoke("Atcion1", 3.0f);
         }

@@ -5,7 +5,7 @@ public class MusicSize : MonoBehaviour {
     public UISlider sir;
     public UIToggle tog;
 
-    protected bool _One = false;
+    protected bool _startCallbackSkipped = false;
 
 	void Start () {
         // The slider runs from 0 to 1 and maps to volume 0 to 0.5. For example, a slider value of
@@ -23,9 +23,9 @@ public class MusicSize : MonoBehaviour {
     {
         // The first callback comes from setting the toggle in Start, so it is skipped to avoid
         // restarting or stopping the music.
-        if (!_One)
+        if (!_startCallbackSkipped)
         {
-            _One = true;
+            _startCallbackSkipped = true;
             return;
         }
         if (tog.value)

@@ -65,9 +65,9 @@ public class NetTime : MonoBehaviour
         return _day;
     }
 
-	IEnumerator StartGetTime(string _beiJingTimeURL)
+	IEnumerator StartGetTime(string url)
 	{
-		_www = new WWW (_beiJingTimeURL);
+		_www = new WWW (url);
 		while (!_www.isDone) 
 		{
 			// Yielding the request resumes only after the download ends, so parsing sees the full

@@ -21,8 +21,8 @@ public class OnBuyItem : MonoBehaviour
 		Player player = Player.GetInstance();
 		player.ItemNum = 5;				//购买数目
 		item_num.text = player.ItemNum.ToString();	//道具数量
-		int a = (player.ItemNum) * 5000;		//总价格
-		gold_num.text = a.ToString();			//金钱数量
+		int price = (player.ItemNum) * 5000;		//总价格
+		gold_num.text = price.ToString();			//金钱数量
 		pSprite.spriteName = "xiaofei_daodan";	//图片
 		
 		pItemPanel.transform.localPosition = new Vector3(0,0,0);
@@ -38,8 +38,8 @@ public class OnBuyItem : MonoBehaviour
 		Player player = Player.GetInstance();
 		player.ItemNum = 5;				//购买数目
 		item_num.text = player.ItemNum.ToString();	//道具数量
-		int a = (player.ItemNum) * 5000;		//总价格
-		gold_num.text = a.ToString();			//金钱数量
+		int price = (player.ItemNum) * 5000;		//总价格
+		gold_num.text = price.ToString();			//金钱数量
 		pSprite.spriteName = "xiaofei_danqi";	//图片
 		
 		pItemPanel.transform.localPosition = new Vector3(0,0,0);

@@ -18,12 +18,12 @@ public class OneFenQian : MonoBehaviour {
 
         // The labels show the count plus 2, worked out before SetItemNum. This assumes SetItemNum
         // adds to the count.
-        int num1 = play._Missile + 2;
+        int missileCount = play._Missile + 2;
         play.SetItemNum(1, 2);
-        _daodan.text = num1.ToString();
-        int num2 = play._Nitrogen + 2;
+        _daodan.text = missileCount.ToString();
+        int nitroCount = play._Nitrogen + 2;
         play.SetItemNum(2, 2);
-        _danqi.text = num2.ToString();
+        _danqi.text = nitroCount.ToString();
         _Action.PlayReverse();
     }
 

@@ -81,14 +81,14 @@ public class PlayerChallengeInIt : MonoBehaviour {
 		player_name1.text=player.player_name;
 		// Only ids 1001–1006 are handled; any other id leaves every rival car id and playerLV1 at
 		// 0.
-		int array_idCar = player.Id;
+		int carId = player.Id;
 		int playerLV1=0;
 		int player_idCar=0;
 		int player2_idCar=0;
 		int player3_idCar=0;
 		int player4_idCar=0;
 		
-		if (array_idCar == 1001) {
+		if (carId == 1001) {
 			// Rival cars are drawn from the table for the player's own car, so rivals stay in the
 			// player's class.
 			int playerRand=Random.Range(1,101);
@@ -106,7 +106,7 @@ public class PlayerChallengeInIt : MonoBehaviour {
 				sprite_car1.spriteName="tiaozhan_D";
 			sprite_car1_name.spriteName="tiaozhan_TT";
 		}
-		else if(array_idCar==1002)
+		else if(carId==1002)
 		{
 		
 			playerLV1=player._Car2.nItemLevel_danqi+player._Car2.nItemLevel_daodan+player._Car2.nItemLevel_jiasu+player._Car2.nItemLevel_Maxjiasu;
@@ -123,7 +123,7 @@ public class PlayerChallengeInIt : MonoBehaviour {
 			int player4Rand=Random.Range(1,101);
 			player4_idCar=player.m_1002Car(player4Rand);
 		}
-		else if(array_idCar==1003)
+		else if(carId==1003)
 		{
 
 			playerLV1=player._Car3.nItemLevel_danqi+player._Car3.nItemLevel_daodan+player._Car3.nItemLevel_jiasu+player._Car3.nItemLevel_Maxjiasu;
@@ -139,7 +139,7 @@ public class PlayerChallengeInIt : MonoBehaviour {
 			int player4Rand=Random.Range(1,101);
 			player4_idCar=player.m_1003Car(player4Rand);
 		}
-		else if(array_idCar==1004)
+		else if(carId==1004)
 		{
 	
 			playerLV1=player._Car4.nItemLevel_danqi+player._Car4.nItemLevel_daodan+player._Car4.nItemLevel_jiasu+player._Car4.nItemLevel_Maxjiasu;
@@ -156,7 +156,7 @@ public class PlayerChallengeInIt : MonoBehaviour {
 			int player4Rand=Random.Range(1,101);
 			player4_idCar=player.m_1004Car(player4Rand);
 		}
-		else if(array_idCar==1005)
+		else if(carId==1005)
 		{
 
 			playerLV1=player._Car5.nItemLevel_danqi+player._Car5.nItemLevel_daodan+player._Car5.nItemLevel_jiasu+player._Car5.nItemLevel_Maxjiasu;
@@ -174,7 +174,7 @@ public class PlayerChallengeInIt : MonoBehaviour {
 			player4_idCar=player.m_1005Car(player4Rand);
 
 		}
-		else if(array_idCar==1006)
+		else if(carId==1006)
 		{
 		
 			playerLV1=player._Car6.nItemLevel_danqi+player._Car6.nItemLevel_daodan+player._Car6.nItemLevel_jiasu+player._Car6.nItemLevel_Maxjiasu;
@@ -252,7 +252,7 @@ public class PlayerChallengeInIt : MonoBehaviour {
 
 		// Each value stays 0, and its car sprite is left as it was, when a rival car id falls
 		// outside 1001–1006.
-		float mmmm=0,nnnn=0,oooo=0,pppp=0,qqqq=0;
+		float maxSpeed2=0,maxSpeed3=0,maxSpeed4=0,maxSpeed5=0;
 		switch(player_idCar)
 		{
 		case 1001:
@@ -260,32 +260,32 @@ public class PlayerChallengeInIt : MonoBehaviour {
 			sprite_car2_name.spriteName="tiaozhan_TT";
 			// Top speed grows by 2 per level above 3 from a per-car base, e.g. level 10 in car
 			// 1003 gives 14+170=184.
-			mmmm=(levelRand2-3)*2+130;
+			maxSpeed2=(levelRand2-3)*2+130;
 			break;
 		case 1002:
 			sprite_car2.spriteName="tiaozhan_C";
 			sprite_car2_name.spriteName="tiaozhan_911";
-			mmmm=(levelRand2-3)*2+145;
+			maxSpeed2=(levelRand2-3)*2+145;
 			break;
 		case 1003:
 			sprite_car2.spriteName="tiaozhan_B";
 			sprite_car2_name.spriteName="tiaozhan_h5";
-			mmmm=(levelRand2-3)*2+170;
+			maxSpeed2=(levelRand2-3)*2+170;
 			break;
 		case 1004:
 			sprite_car2.spriteName="tiaozhan_A";
 			sprite_car2_name.spriteName="tiaozhan_R8";
-			mmmm=(levelRand2-3)*2+215;
+			maxSpeed2=(levelRand2-3)*2+215;
 			break;
 		case 1005:
 			sprite_car2.spriteName="tiaozhan_S";
 			sprite_car2_name.spriteName="tiaozhan_lanbo";
-			mmmm=(levelRand2-3)*2+250;
+			maxSpeed2=(levelRand2-3)*2+250;
 			break;
 		case 1006:
 			sprite_car2.spriteName="tiaozhan_S2";
 			sprite_car2_name.spriteName="tiaozhan_fuwuqi (2)";
-			mmmm=(levelRand2-3)*2+270;
+			maxSpeed2=(levelRand2-3)*2+270;
 			break;
 		}
 
@@ -294,32 +294,32 @@ public class PlayerChallengeInIt : MonoBehaviour {
 		case 1001:
 			sprite_car3.spriteName="tiaozhan_D";
 			sprite_car3_name.spriteName="tiaozhan_TT";
-			nnnn=(levelRand3-3)*2+130;
+			maxSpeed3=(levelRand3-3)*2+130;
 			break;
 		case 1002:
 			sprite_car3.spriteName="tiaozhan_C";
 			sprite_car3_name.spriteName="tiaozhan_911";
-			nnnn=(levelRand3-3)*2+145;
+			maxSpeed3=(levelRand3-3)*2+145;
 			break;
 		case 1003:
 			sprite_car3.spriteName="tiaozhan_B";
 			sprite_car3_name.spriteName="tiaozhan_h5";
-			nnnn=(levelRand3-3)*2+170;
+			maxSpeed3=(levelRand3-3)*2+170;
 			break;
 		case 1004:
 			sprite_car3.spriteName="tiaozhan_A";
 			sprite_car3_name.spriteName="tiaozhan_R8";
-			nnnn=(levelRand3-3)*2+215;
+			maxSpeed3=(levelRand3-3)*2+215;
 			break;
 		case 1005:
 			sprite_car3.spriteName="tiaozhan_S";
 			sprite_car3_name.spriteName="tiaozhan_lanbo";
-			nnnn=(levelRand3-3)*2+250;
+			maxSpeed3=(levelRand3-3)*2+250;
 			break;
 		case 1006:
 			sprite_car3.spriteName="tiaozhan_S2";
 			sprite_car3_name.spriteName="tiaozhan_fuwuqi (2)";
-			nnnn=(levelRand3-3)*2+270;
+			maxSpeed3=(levelRand3-3)*2+270;
 			break;
 		}
 		switch(player3_idCar)
@@ -327,32 +327,32 @@ public class PlayerChallengeInIt : MonoBehaviour {
 		case 1001:
 			sprite_car4.spriteName="tiaozhan_D";
 			sprite_car4_name.spriteName="tiaozhan_TT";
-			oooo=(levelRand4-3)*2+130;
+			maxSpeed4=(levelRand4-3)*2+130;
 			break;
 		case 1002:
 			sprite_car4.spriteName="tiaozhan_C";
 			sprite_car4_name.spriteName="tiaozhan_911";
-			oooo=(levelRand4-3)*2+145;
+			maxSpeed4=(levelRand4-3)*2+145;
 			break;
 		case 1003:
 			sprite_car4.spriteName="tiaozhan_B";
 			sprite_car4_name.spriteName="tiaozhan_h5";
-			oooo=(levelRand4-3)*2+170;
+			maxSpeed4=(levelRand4-3)*2+170;
 			break;
 		case 1004:
 			sprite_car4.spriteName="tiaozhan_A";
 			sprite_car4_name.spriteName="tiaozhan_R8";
-			oooo=(levelRand4-3)*2+215;
+			maxSpeed4=(levelRand4-3)*2+215;
 			break;
 		case 1005:
 			sprite_car4.spriteName="tiaozhan_S";
 			sprite_car4_name.spriteName="tiaozhan_lanbo";
-			oooo=(levelRand4-3)*2+250;
+			maxSpeed4=(levelRand4-3)*2+250;
 			break;
 		case 1006:
 			sprite_car4.spriteName="tiaozhan_S2";
 			sprite_car4_name.spriteName="tiaozhan_fuwuqi (2)";
-			oooo=(levelRand4-3)*2+270;
+			maxSpeed4=(levelRand4-3)*2+270;
 			break;
 		}
 
@@ -361,32 +361,32 @@ public class PlayerChallengeInIt : MonoBehaviour {
 		case 1001:
 			sprite_car5.spriteName="tiaozhan_D";
 			sprite_car5_name.spriteName="tiaozhan_TT";
-			pppp=(levelRand5-3)*2+130;
+			maxSpeed5=(levelRand5-3)*2+130;
 			break;
 		case 1002:
 			sprite_car5.spriteName="tiaozhan_C";
 			sprite_car5_name.spriteName="tiaozhan_911";
-			pppp=(levelRand5-3)*2+145;
+			maxSpeed5=(levelRand5-3)*2+145;
 			break;
 		case 1003:
 			sprite_car5.spriteName="tiaozhan_B";
 			sprite_car5_name.spriteName="tiaozhan_h5";
-			pppp=(levelRand5-3)*2+170;
+			maxSpeed5=(levelRand5-3)*2+170;
 			break;
 		case 1004:
 			sprite_car5.spriteName="tiaozhan_A";
 			sprite_car5_name.spriteName="tiaozhan_R8";
-			pppp=(levelRand5-3)*2+215;
+			maxSpeed5=(levelRand5-3)*2+215;
 			break;
 		case 1005:
 			sprite_car5.spriteName="tiaozhan_S";
 			sprite_car5_name.spriteName="tiaozhan_lanbo";
-			pppp=(levelRand5-3)*2+250;
+			maxSpeed5=(levelRand5-3)*2+250;
 			break;
 		case 1006:
 			sprite_car5.spriteName="tiaozhan_S2";
 			sprite_car5_name.spriteName="tiaozhan_fuwuqi (2)";
-			pppp=(levelRand5-3)*2+270;
+			maxSpeed5=(levelRand5-3)*2+270;
 			break;
 		}
 
@@ -398,7 +398,7 @@ public class PlayerChallengeInIt : MonoBehaviour {
 		PlayerChallenge_temp.PlayerID=player_idCar;
 		// Acceleration is 0.15 plus 0.002 per level, e.g. level 10 gives 0.17.
 		PlayerChallenge_temp.PlayerJiasu=levelRand2*0.002f+0.15f;
-		PlayerChallenge_temp.PlayerMaxjiasu=mmmm;
+		PlayerChallenge_temp.PlayerMaxjiasu=maxSpeed2;
 		PlayerChallenge_temp.PlayerDanqiTime=3;
 		PlayerChallenge_temp.PlayerDaodanTime=3;
 		// Appends to the shared player list; this method does not clear it first.
@@ -409,7 +409,7 @@ public class PlayerChallengeInIt : MonoBehaviour {
 		PlayerChallenge_temp1.PlayerName=player.Names[nameRand3].ToString();
 		PlayerChallenge_temp1.PlayerID=player2_idCar;
 		PlayerChallenge_temp1.PlayerJiasu=levelRand3*0.002f+0.15f;
-		PlayerChallenge_temp1.PlayerMaxjiasu=nnnn;
+		PlayerChallenge_temp1.PlayerMaxjiasu=maxSpeed3;
 		PlayerChallenge_temp1.PlayerDanqiTime=3;
 		PlayerChallenge_temp1.PlayerDaodanTime=3;
 		player.PlayerChallenge_CarArray.Add(PlayerChallenge_temp1);
@@ -419,7 +419,7 @@ public class PlayerChallengeInIt : MonoBehaviour {
 		PlayerChallenge_temp2.PlayerName=player.Names[nameRand4].ToString();
 		PlayerChallenge_temp2.PlayerID=player3_idCar;
 		PlayerChallenge_temp2.PlayerJiasu=(levelRand4*0.002f)+0.15f;
-		PlayerChallenge_temp2.PlayerMaxjiasu=oooo;
+		PlayerChallenge_temp2.PlayerMaxjiasu=maxSpeed4;
 		PlayerChallenge_temp2.PlayerDanqiTime=3;
 		PlayerChallenge_temp2.PlayerDaodanTime=3;
 		player.PlayerChallenge_CarArray.Add(PlayerChallenge_temp2);
@@ -429,7 +429,7 @@ public class PlayerChallengeInIt : MonoBehaviour {
 		PlayerChallenge_temp3.PlayerName=player.Names[nameRand5].ToString();
 		PlayerChallenge_temp3.PlayerID=player4_idCar;
 		PlayerChallenge_temp3.PlayerJiasu=levelRand5*0.002f+0.15f;
-		PlayerChallenge_temp3.PlayerMaxjiasu=pppp;
+		PlayerChallenge_temp3.PlayerMaxjiasu=maxSpeed5;
 		PlayerChallenge_temp3.PlayerDanqiTime=3;
 		PlayerChallenge_temp3.PlayerDaodanTime=3;
 		player.PlayerChallenge_CarArray.Add(PlayerChallenge_temp3);

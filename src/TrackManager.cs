@@ -91,8 +91,8 @@ public class TrackManager : MonoBehaviour {
 		CarAIAgent[] carAgents = GetComponentsInChildren<CarAIAgent>();
 		for(int i=0;i<player.PlayerChallenge_CarArray.Count;i++)
 		{
-			PlayerChallenges k = player.PlayerChallenge_CarArray[i] as PlayerChallenges;
-			string resource = "Cars/" + k.PlayerID;
+			PlayerChallenges challenge = player.PlayerChallenge_CarArray[i] as PlayerChallenges;
+			string resource = "Cars/" + challenge.PlayerID;
 			GameObject aiCar = Instantiate(Resources.Load(resource)) as GameObject;
 			HelperTools.ChangeChildTagAndLayer(aiCar, "AICar", "AICar");
 			aiCar.transform.position = carAgents[i].transform.position;
@@ -109,11 +109,11 @@ public class TrackManager : MonoBehaviour {
 			
 			Car car = aiCar.GetComponent<Car>();
 			// Same one-fifth scaling as the player's car.
-			car._maxSpeed = k.PlayerMaxjiasu/5f;
-			car._acceleration = k.PlayerJiasu;
-			car._no2Time = k.PlayerDanqiTime;
-			car._missleTime = k.PlayerDaodanTime;
-			car._driverName = k.PlayerName;
+			car._maxSpeed = challenge.PlayerMaxjiasu/5f;
+			car._acceleration = challenge.PlayerJiasu;
+			car._no2Time = challenge.PlayerDanqiTime;
+			car._missleTime = challenge.PlayerDaodanTime;
+			car._driverName = challenge.PlayerName;
 			aiCar.GetComponentInChildren<UILabel>().text = car._driverName;
 			
 			_aiCars.Add(aiCar.transform);
