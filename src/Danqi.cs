@@ -26,7 +26,6 @@ public class Danqi : MonoBehaviour {
 		//装备升级
 		if (_player.Id == 1001)
 		{
-			int nl = _player._Car1.nItemLevel_danqi;
 			// The price is the current level × 500 and is read before Car_level raises the level;
 			// e.g. level 4 costs 2000.
 			int gold = _player._Car1.nItemLevel_danqi * 500;
@@ -53,7 +52,6 @@ public class Danqi : MonoBehaviour {
 		}
 		else if (_player.Id == 1002)
 		{
-			int nl = _player._Car2.nItemLevel_danqi;
 			int gold = _player._Car2.nItemLevel_danqi * 500;
 			
 			bool buy = _player.UseGold (gold);
@@ -72,7 +70,6 @@ public class Danqi : MonoBehaviour {
 		}
 		else if (_player.Id == 1003)
 		{
-			int nl = _player._Car3.nItemLevel_danqi;
 			int gold = _player._Car3.nItemLevel_danqi * 500;
 			
 			bool buy = _player.UseGold (gold);
@@ -91,7 +88,6 @@ public class Danqi : MonoBehaviour {
 		}
 		else if (_player.Id == 1004)
 		{
-			int nl = _player._Car4.nItemLevel_danqi;
 			int gold = _player._Car4.nItemLevel_danqi * 500;
 			
 			bool buy = _player.UseGold (gold);
@@ -110,7 +106,6 @@ public class Danqi : MonoBehaviour {
 		}
 		else if (_player.Id == 1005)
 		{
-			int nl = _player._Car5.nItemLevel_danqi;
 			int gold = _player._Car5.nItemLevel_danqi * 500;
 			
 			bool buy = _player.UseGold (gold);
@@ -129,7 +124,6 @@ public class Danqi : MonoBehaviour {
 		}
 		else if (_player.Id == 1006)
 		{
-			int nl = _player._Car6.nItemLevel_danqi;
 			int gold = _player._Car6.nItemLevel_danqi * 500;
 			
 			bool buy = _player.UseGold (gold);

@@ -414,7 +414,7 @@ public class Daodan : MonoBehaviour {
 	float time=player._Car1.nDaoDanTime ;
 	if (time<=0 )
 	{
-	_temp._daodan=1*1;
+	_temp._daodan=1;
 	}
 	else 
 	{
@@ -428,7 +428,7 @@ public class Daodan : MonoBehaviour {
 	float time=player._Car2.nDaoDanTime ;
 	if (time<=0 )
 	{
-	_temp._daodan=1*1;
+	_temp._daodan=1;
 	}
 	else 
 	{
@@ -441,7 +441,7 @@ public class Daodan : MonoBehaviour {
 	float time=player._Car3.nDaoDanTime;
 	if (time<=0 )
 	{
-	_temp._daodan=1*1;
+	_temp._daodan=1;
 	}
 	else 
 	{
@@ -467,7 +467,7 @@ public class Daodan : MonoBehaviour {
 	float time=player._Car5.nDaoDanTime;
 	if (time<=0 )
 	{
-	_temp._daodan=1*1;
+	_temp._daodan=1;
 	}
 	else 
 	{
@@ -480,7 +480,7 @@ public class Daodan : MonoBehaviour {
 	float time=player._Car6.nDaoDanTime;
 	if (time<=0 )
 	{
-	_temp._daodan=1*1;
+	_temp._daodan=1;
 	}
 	else 
 	{

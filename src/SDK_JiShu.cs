@@ -18,9 +18,9 @@ public class SDK_JiShu : MonoBehaviour {
 		Player _player = Player.GetInstance ();
 		_player.SetItemNum (1, 12);
 		_player.SetItemNum (2, 12);
-		int count = (int)_player._Missile;
+		int count = _player._Missile;
 		_daodan.text = count.ToString ();
-		int count2 = (int)_player._Nitrogen;
+		int count2 = _player._Nitrogen;
 		_danqi.text = count2.ToString ();
 		_player.SetCarBool (1004);
 		_player.SetLibao (3);

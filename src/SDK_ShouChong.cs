@@ -25,9 +25,9 @@ public class SDK_ShouChong : MonoBehaviour {
 			button_xuanzeditu.transform.localScale = new Vector3 (1f, 1f, 1f);
 			button_lijigoumai.transform.localScale = new Vector3 (0f, 0f, 0f);
 		}
-		int count = (int)_player._Missile;
+		int count = _player._Missile;
 		label_daodan.text = count.ToString ();
-		int count2 = (int)_player._Nitrogen;
+		int count2 = _player._Nitrogen;
 		label_danqi.text = count2.ToString ();
 		button_shouchong.transform.localScale = new Vector3 (0f, 0f, 0f);
 		panel_shouchong.transform.localPosition = new Vector3 (0, 2000f, 0f);
