@@ -488,8 +488,8 @@ public class Daodan : MonoBehaviour {
 	} 		
 	}
 
-// The old value must be read before line 481 overwrites it, or from and to would be equal and the
-// bar would not move.
+// The old value must be read before the end of this method overwrites it, or from and to would be
+// equal and the bar would not move.
 float from =player._NowData._daodan;  	
   float to=_temp._daodan;  	
   
