@@ -343,8 +343,8 @@ public class Fanpan : MonoBehaviour {
 		//start to set other item
 		if (fangan == 1) {
 						Player player = Player.GetInstance ();
-						int num = Random.Range (1, 6);
-						switch (num) {
+						int arrangement = Random.Range (1, 6);
+						switch (arrangement) {
 						case 1:
 								biaozhi2.spriteName = player.Lottery_name4;
 								biaozhi3.spriteName = player.Lottery_name5;
@@ -380,8 +380,8 @@ public class Fanpan : MonoBehaviour {
 				}
 		} else if (fangan == 2) {
 						Player player = Player.GetInstance ();
-						int num = Random.Range (1, 6);
-						switch (num) {
+						int arrangement = Random.Range (1, 6);
+						switch (arrangement) {
 						case 1:
 								biaozhi2.spriteName = player.Lottery_name1;
 								biaozhi3.spriteName = player.Lottery_name5;
@@ -417,8 +417,8 @@ public class Fanpan : MonoBehaviour {
 				}
 		} else if (fangan == 3) {
 						Player player = Player.GetInstance ();
-						int num = Random.Range (1, 6);
-						switch (num) {
+						int arrangement = Random.Range (1, 6);
+						switch (arrangement) {
 						case 1:
 								biaozhi2.spriteName = player.Lottery_name2;
 								biaozhi3.spriteName = player.Lottery_name5;
@@ -454,8 +454,8 @@ public class Fanpan : MonoBehaviour {
 				}
 		} else if (fangan == 4) {
 						Player player = Player.GetInstance ();
-						int num = Random.Range (1, 6);
-						switch (num) {
+						int arrangement = Random.Range (1, 6);
+						switch (arrangement) {
 						case 1:
 								biaozhi2.spriteName = player.Lottery_name2;
 								biaozhi3.spriteName = player.Lottery_name5;
@@ -491,8 +491,8 @@ public class Fanpan : MonoBehaviour {
 				}
 		} else if (fangan == 5) {
 						Player player = Player.GetInstance ();
-						int num = Random.Range (1, 6);
-						switch (num) {
+						int arrangement = Random.Range (1, 6);
+						switch (arrangement) {
 						case 1:
 								biaozhi2.spriteName = player.Lottery_name2;
 								biaozhi3.spriteName = player.Lottery_name3;
@@ -723,8 +723,8 @@ public class Fanpan : MonoBehaviour {
 	{
 		if (fangan == 1) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name4;
 				biaozhi3.spriteName = player.Lottery_name5;
@@ -760,8 +760,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 2) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name1;
 				biaozhi3.spriteName = player.Lottery_name5;
@@ -797,8 +797,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 3) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name2;
 				biaozhi3.spriteName = player.Lottery_name5;
@@ -834,8 +834,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 4) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name2;
 				biaozhi3.spriteName = player.Lottery_name5;
@@ -871,8 +871,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 5) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name2;
 				biaozhi3.spriteName = player.Lottery_name3;
@@ -916,8 +916,8 @@ public class Fanpan : MonoBehaviour {
 	{
 		if (fangan == 1) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name4;
 				biaozhi2.spriteName = player.Lottery_name5;
@@ -953,8 +953,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 2) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name1;
 				biaozhi2.spriteName = player.Lottery_name5;
@@ -990,8 +990,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 3) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name2;
 				biaozhi2.spriteName = player.Lottery_name5;
@@ -1027,8 +1027,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 4) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name2;
 				biaozhi2.spriteName = player.Lottery_name5;
@@ -1064,8 +1064,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 5) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name2;
 				biaozhi2.spriteName = player.Lottery_name3;
@@ -1109,8 +1109,8 @@ public class Fanpan : MonoBehaviour {
 	{
 		if (fangan == 1) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name4;
 				biaozhi2.spriteName = player.Lottery_name5;
@@ -1146,8 +1146,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 2) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name1;
 				biaozhi2.spriteName = player.Lottery_name5;
@@ -1183,8 +1183,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 3) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name2;
 				biaozhi2.spriteName = player.Lottery_name5;
@@ -1220,8 +1220,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 4) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name2;
 				biaozhi2.spriteName = player.Lottery_name5;
@@ -1257,8 +1257,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 5) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name2;
 				biaozhi2.spriteName = player.Lottery_name3;
@@ -1302,8 +1302,8 @@ public class Fanpan : MonoBehaviour {
 	{
 		if (fangan == 1) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name4;
 				biaozhi2.spriteName = player.Lottery_name5;
@@ -1339,8 +1339,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 2) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name1;
 				biaozhi2.spriteName = player.Lottery_name5;
@@ -1376,8 +1376,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 3) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name2;
 				biaozhi2.spriteName = player.Lottery_name5;
@@ -1413,8 +1413,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 4) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name2;
 				biaozhi2.spriteName = player.Lottery_name5;
@@ -1450,8 +1450,8 @@ public class Fanpan : MonoBehaviour {
 			}
 		} else if (fangan == 5) {
 			Player player = Player.GetInstance ();
-			int num = Random.Range (1, 6);
-			switch (num) {
+			int arrangement = Random.Range (1, 6);
+			switch (arrangement) {
 			case 1:
 				biaozhi1.spriteName = player.Lottery_name2;
 				biaozhi2.spriteName = player.Lottery_name3;

@@ -323,54 +323,54 @@ public class Mianfei_chou : MonoBehaviour
     /// The roll falls into weighted bands. For example, 1 to 40 gives luck_1, a 40 in 1199 chance,
     /// while 851 to 1199 gives "10", 349 in 1199.
     /// </summary>
-    string ItemSpriteNames(int num)
+    string ItemSpriteNames(int roll)
     {
         string str = null;
-        if (num <= 40)
+        if (roll <= 40)
         {
             str = "luck_1";
         }
-        else if (num > 40 && num <= 80)
+        else if (roll > 40 && roll <= 80)
         {
             str = "luck_2";
         }
-        else if (num > 80 && num <= 120)
+        else if (roll > 80 && roll <= 120)
         {
             str = "luck_3";
         }
-        else if (num > 120 && num <= 160)
+        else if (roll > 120 && roll <= 160)
         {
             str = "luck_4";
         }
-        else if (num > 160 && num <= 200)
+        else if (roll > 160 && roll <= 200)
         {
             str = "luck_8";
         }
-        else if (num > 200 && num <= 265)
+        else if (roll > 200 && roll <= 265)
         {
             str = "luck_7";
         }
-        else if (num > 265 && num <= 330)
+        else if (roll > 265 && roll <= 330)
         {
             str = "luck_6";
         }
-        else if (num > 330 && num <= 400)
+        else if (roll > 330 && roll <= 400)
         {
             str = "14";
         }
-        else if (num > 400 && num <= 500)
+        else if (roll > 400 && roll <= 500)
         {
             str = "13";
         }
-        else if (num > 500 && num <= 650)
+        else if (roll > 500 && roll <= 650)
         {
             str = "12";
         }
-        else if (num > 650 && num <= 850)
+        else if (roll > 650 && roll <= 850)
         {
             str = "11";
         }
-        else if (num > 850 && num <= 1200)
+        else if (roll > 850 && roll <= 1200)
         {
             str = "10";
         }
@@ -381,54 +381,54 @@ public class Mianfei_chou : MonoBehaviour
     /// The band edges must stay the same as in ItemSpriteNames, or the awarded ID and the shown
     /// icon will not match.
     /// </summary>
-    int ItemID(int num)
+    int ItemID(int roll)
     {
         int id = 0;
-        if (num <= 40)
+        if (roll <= 40)
         {
             id = 1;
         }
-        else if (num > 40 && num <= 80)
+        else if (roll > 40 && roll <= 80)
         {
             id = 2;
         }
-        else if (num > 80 && num <= 120)
+        else if (roll > 80 && roll <= 120)
         {
             id = 3;
         }
-        else if (num > 120 && num <= 160)
+        else if (roll > 120 && roll <= 160)
         {
             id = 4;
         }
-        else if (num > 160 && num <= 200)
+        else if (roll > 160 && roll <= 200)
         {
             id = 5;
         }
-        else if (num > 200 && num <= 265)
+        else if (roll > 200 && roll <= 265)
         {
             id = 6;
         }
-        else if (num > 265 && num <= 330)
+        else if (roll > 265 && roll <= 330)
         {
             id = 7;
         }
-        else if (num > 330 && num <= 400)
+        else if (roll > 330 && roll <= 400)
         {
             id = 8;
         }
-        else if (num > 400 && num <= 500)
+        else if (roll > 400 && roll <= 500)
         {
             id = 9;
         }
-        else if (num > 500 && num <= 650)
+        else if (roll > 500 && roll <= 650)
         {
             id = 10;
         }
-        else if (num > 650 && num <= 850)
+        else if (roll > 650 && roll <= 850)
         {
             id = 11;
         }
-        else if (num > 850 && num <= 1200)
+        else if (roll > 850 && roll <= 1200)
         {
             id = 12;
         }
